@@ -855,6 +855,8 @@ namespace VbotFinder
                     {
                         ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.ForeColor = Color.FromArgb(0,200,0);
                         ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 200, 0);
+                        // Mono's grid does not repaint a row whose style changed.
+                        dataGridView1.InvalidateRow(row);
                     }
                 }
 

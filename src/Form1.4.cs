@@ -827,9 +827,9 @@ public partial class Form1 : Form
       {
         // Sends the 8 header bytes plus length + 2 payload bytes, so length 0x03 sends 13 bytes
         // and length 0x0D sends all 23.
-        var beginSend =  clientSocket.BeginSendTo(data, 0, length + 10, SocketFlags.None, epSender, OnSend, null);
+        // OnSend ends the send and closes this packet's own socket, handed on as the state.
+        var beginSend =  clientSocket.BeginSendTo(data, 0, length + 10, SocketFlags.None, epSender, OnSend, clientSocket);
         Console.WriteLine($"{GetTime().ToString()}:{beginSend}");
-        int bytes = clientSocket.EndSendTo(beginSend);
       }
       catch
       {
@@ -844,8 +844,9 @@ public partial class Form1 : Form
   {
     try
     {
-      clientSocket.EndSend(ar);
-      clientSocket.Close();
+      Socket socket = (Socket)ar.AsyncState;
+      socket.EndSendTo(ar);
+      socket.Close();
     }
     catch (ObjectDisposedException)
     {
