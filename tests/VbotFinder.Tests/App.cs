@@ -1,0 +1,148 @@
+using System.Diagnostics;
+using System.Reflection;
+
+namespace VbotFinder.Tests
+{
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<App> { }
+
+    /// <summary>
+    /// Starts the unit stand-in in the unit network namespace and the program's window on a UI
+    /// thread of its own, once for all tests; the tests drive the window through Ui.
+    /// </summary>
+    public class App : IDisposable
+    {
+        public static readonly string[] Units =
+        {
+            "10.77.0.2,VBOT-A,00:50:c2:6e:90:01,2.2.5,13",
+            "10.77.0.3,VBOT-B,00:50:c2:6e:90:02,2.1.0,12",
+            "10.77.0.4,VBOT-C,00:50:c2:6e:90:03,1.9.0,10",
+        };
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public Form1 Form;
+        readonly Process unit;
+        readonly List<string> lines = new List<string>();
+
+        public App()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string device = Path.Combine(root, "stubs/VbotDevice/bin/Release/net48/VbotDevice.exe");
+            unit = Process.Start(new ProcessStartInfo("ip", $"netns exec vbot-unit mono {device} {string.Join(" ", Units)}")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            unit.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
+            unit.BeginOutputReadLine();
+            Assert.True(WaitFor(() => Lines(0).Contains("ready"), 30000), "the unit stand-in did not start");
+
+            var loaded = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                Form = new Form1();
+                Form.Load += (s, e) => loaded.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(loaded.Wait(30000), "the window did not load");
+        }
+
+        public void Dispose()
+        {
+            try { unit.Kill(); } catch { }
+            try { Form.BeginInvoke(new Action(() => Form.Close())); } catch { }
+        }
+
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+        public void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>A field of Form1 by name, such as a control.</summary>
+        public T Get<T>(string name) => (T)typeof(Form1).GetField(name, Any).GetValue(Form);
+        public void Set(string name, object value) => typeof(Form1).GetField(name, Any).SetValue(Form, value);
+
+        /// <summary>Calls a method of Form1 on the UI thread.</summary>
+        public object Call(string name, params object[] args)
+        {
+            try
+            {
+                return Ui(() => typeof(Form1).GetMethod(name, Any).Invoke(Form, args));
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public void Click(string button) => Ui(() => Get<Button>(button).PerformClick());
+        public string Text(string control) => Ui(() => Get<Control>(control).Text);
+        public void Type(string control, string text) => Ui(() => Get<Control>(control).Text = text);
+
+        /// <summary>The stand-in's output lines from index 'from' on; Mark gives the index to start from.</summary>
+        public List<string> Lines(int from)
+        {
+            lock (lines) return lines.Skip(from).ToList();
+        }
+        public int Mark() { lock (lines) return lines.Count; }
+
+        /// <summary>Waits for the stand-in to print a line containing text, after mark.</summary>
+        public string WaitLine(int mark, string text, int ms = 5000)
+        {
+            string found = null;
+            WaitFor(() => (found = Lines(mark).FirstOrDefault(l => l.Contains(text))) != null, ms);
+            Assert.True(found != null, $"the stand-in printed no line with \"{text}\"");
+            return found;
+        }
+
+        public static bool WaitFor(Func<bool> condition, int ms)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > ms) return false;
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>Waits on the UI thread's state; pumps nothing itself.</summary>
+        public bool WaitUi(Func<bool> condition, int ms = 5000) => WaitFor(() => Ui(condition), ms);
+
+        /// <summary>
+        /// Starts action on the UI thread, answers the dialog it opens by clicking the button with
+        /// the given text, and returns the dialog's title (null when none opened).
+        /// </summary>
+        public string Answer(Action action, string button = "OK", int ms = 15000)
+        {
+            var done = Form.BeginInvoke(action);
+            string title = null;
+            WaitFor(() => done.IsCompleted || (title = Ui(() =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+                Button b = dialog?.Controls.OfType<Button>().FirstOrDefault(c => c.Text == button || c.Text == "&" + button);
+                if (b == null) return null;
+                string t = dialog.Text;
+                b.PerformClick();
+                return t;
+            })) != null, ms);
+            Assert.True(WaitFor(() => done.IsCompleted, ms), "the action did not end");
+            return title;
+        }
+
+        /// <summary>Clicks a grid row as the user does, which selects it and fills the edit fields.</summary>
+        public void SelectRow(int row, int column = 0)
+        {
+            Ui(() =>
+            {
+                var grid = Get<DataGridView>("dataGridView1");
+                grid.CurrentCell = grid.Rows[row].Cells[column];
+                typeof(DataGridView).GetMethod("OnCellMouseClick", Any).Invoke(grid,
+                    new object[] { new DataGridViewCellMouseEventArgs(column, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            });
+        }
+    }
+}
