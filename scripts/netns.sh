@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Runs a command inside the project's own network namespaces, never in the machine's own:
 #   vbot-app   10.77.0.1/24 with loopback up, where the program or the tests run;
-#   vbot-unit  10.77.0.2/24 and the addresses in VBOT_UNIT_ADDRS, where the unit stand-in runs;
+#   vbot-unit  10.77.0.2-5/24 (or the addresses in VBOT_UNIT_ADDRS), where the unit stand-in runs;
 # joined only by a veth pair. Namespaces of the same names are deleted and recreated first, and
 # removed when the command ends.
 #
@@ -10,7 +10,7 @@
 set -u
 APP=vbot-app
 UNIT=vbot-unit
-UNIT_ADDRS=${VBOT_UNIT_ADDRS:-10.77.0.2 10.77.0.3 10.77.0.4}
+UNIT_ADDRS=${VBOT_UNIT_ADDRS:-10.77.0.2 10.77.0.3 10.77.0.4 10.77.0.5}
 
 unit_cmd=""
 if [ "${1:-}" = "--unit" ]; then
@@ -40,6 +40,8 @@ for ns in "$APP" "$UNIT"; do
   ip -n "$ns" link set lo up
 done
 ip -n "$APP" link set vbot-app0 up
+# A default route over the pair, as a real network has, for broadcasts from an unbound address.
+ip -n "$APP" route add default dev vbot-app0
 ip -n "$UNIT" link set vbot-unit0 up
 set +e
 

@@ -10,4 +10,4 @@ Xvfb :98 -screen 0 1280x800x24 &
 xvfb=$!
 trap 'kill $xvfb' EXIT
 sleep 1
-DISPLAY=:98 MONO_IOMAP=all scripts/netns.sh dotnet test --no-build -c Release tests/VbotFinder.Tests/VbotFinder.Tests.csproj
+DISPLAY=:98 MONO_IOMAP=all scripts/netns.sh dotnet test --no-build -c Release tests/VbotFinder.Tests/VbotFinder.Tests.csproj "$@"

@@ -26,7 +26,7 @@ namespace VbotDevice
         int pan, tilt, panDrive, tiltDrive;                // counts; drive = counts per step
         int zoom, zoomDrive, focus = 0x400, focusDrive;    // zoom: VISCA count 0..16384
         int focusMode = 2, aeMode = 0, wbMode = 0;         // 2 auto / 3 manual; AE 0/3/11/10; WB 0/5/7/8
-        int shutter = 4, iris = 10, level = 7, gain = 2, isoLimit = 12, kelvin = 60, rGain = 50, bGain = 50;
+        int shutter = 4, iris = 10, level = 7, gain = 2, isoLimit = 12, kelvin = 60, rGain = 40, bGain = 45;
         int torque = 500;
         bool torqueAuto;
         readonly int?[][] presets = new int?[256][];

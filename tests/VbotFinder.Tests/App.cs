@@ -17,6 +17,7 @@ namespace VbotFinder.Tests
             "10.77.0.2,VBOT-A,00:50:c2:6e:90:01,2.2.5,13",
             "10.77.0.3,VBOT-B,00:50:c2:6e:90:02,2.1.0,12",
             "10.77.0.4,VBOT-C,00:50:c2:6e:90:03,1.9.0,10",
+            "10.77.0.5,VBOT-D,00:50:c2:6e:90:04,3.0.0,13",
         };
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -43,6 +44,9 @@ namespace VbotFinder.Tests
             var ui = new Thread(() =>
             {
                 Form = new Form1();
+                // Each pass of a search's wait paints the progress bar, which takes about 15 ms
+                // under the test host; a tenth of the passes keeps each search to a few seconds.
+                Set("g_Broadcast_Wait_Time", 300);
                 Form.Load += (s, e) => loaded.Set();
                 Application.Run(Form);
             });
@@ -78,7 +82,14 @@ namespace VbotFinder.Tests
             }
         }
 
-        public void Click(string button) => Ui(() => Get<Button>(button).PerformClick());
+        /// <summary>Shows the tab page that holds the button, as the user must, and clicks it.</summary>
+        public void Click(string button) => Ui(() =>
+        {
+            Control c = Get<Button>(button);
+            for (Control p = c.Parent; p != null; p = p.Parent)
+                if (p is TabPage page) Get<TabControl>("tabTest").SelectedTab = page;
+            ((Button)c).PerformClick();
+        });
         public string Text(string control) => Ui(() => Get<Control>(control).Text);
         public void Type(string control, string text) => Ui(() => Get<Control>(control).Text = text);
 
@@ -116,22 +127,50 @@ namespace VbotFinder.Tests
         /// Starts action on the UI thread, answers the dialog it opens by clicking the button with
         /// the given text, and returns the dialog's title (null when none opened).
         /// </summary>
-        public string Answer(Action action, string button = "OK", int ms = 15000)
+        public string Answer(Action action, string button = "OK", Action<Form> prepare = null, int ms = 15000)
         {
             var done = Form.BeginInvoke(action);
             string title = null;
             WaitFor(() => done.IsCompleted || (title = Ui(() =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
-                Button b = dialog?.Controls.OfType<Button>().FirstOrDefault(c => c.Text == button || c.Text == "&" + button);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible);
+                Button b = dialog == null ? null : All(dialog).OfType<Button>().FirstOrDefault(c => c.Text == button || c.Text == "&" + button);
                 if (b == null) return null;
+                prepare?.Invoke(dialog);
                 string t = dialog.Text;
-                b.PerformClick();
+                // Mono's message box ignores a button's PerformClick; its answer is set directly.
+                if (dialog.GetType().Name == "MessageBoxForm" && Enum.TryParse(button, out DialogResult result))
+                    dialog.DialogResult = result;
+                else
+                    b.PerformClick();
                 return t;
             })) != null, ms);
-            Assert.True(WaitFor(() => done.IsCompleted, ms), "the action did not end");
+            Assert.True(WaitFor(() => done.IsCompleted, ms), "the action did not end; open: " + string.Join(", ", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.Text + "/" + f.Visible).ToList())));
             return title;
         }
+
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        /// <summary>Points the program's sends at ip, as the Connect button does.</summary>
+        public void Connect(string ip)
+        {
+            Type("textHOST_IP", ip);
+            Click("butConnet");
+        }
+
+        /// <summary>Raises a control's protected event method, such as OnMouseDown.</summary>
+        public void Raise(string control, string method, EventArgs e)
+        {
+            Ui(() => typeof(Control).GetMethod(method, Any).Invoke(Get<Control>(control), new object[] { e }));
+        }
+
+        public static MouseEventArgs Mouse(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+
+        /// <summary>The grid's rows as text, and each row's fore colour.</summary>
+        public List<string[]> Rows() => Ui(() => Get<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>()
+            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value?.ToString()).ToArray()).ToList());
+        public Color RowColor(int row) => Ui(() => Get<DataGridView>("dataGridView1").Rows[row].DefaultCellStyle.ForeColor);
+        public int RowOf(string mac) => Rows().FindIndex(r => r[2] == mac);
 
         /// <summary>Clicks a grid row as the user does, which selects it and fills the edit fields.</summary>
         public void SelectRow(int row, int column = 0)

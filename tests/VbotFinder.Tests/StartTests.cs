@@ -18,8 +18,8 @@ namespace VbotFinder.Tests
             Assert.Equal(new Size(1000, 200), app.Ui(() => app.Get<DataGridView>("dataGridView1").Size));
             Assert.Equal(52381, app.Ui(() => ((System.Net.IPEndPoint)app.Get<System.Net.Sockets.Socket>("serverSocket").LocalEndPoint).Port));
             app.WaitLine(0, "get-seltazo", 15000);
-            app.WaitUi(() => app.Get<DataGridView>("dataGridView1").RowCount == 3, 15000);
-            Assert.Equal(3, app.Ui(() => app.Get<DataGridView>("dataGridView1").RowCount));
+            app.WaitUi(() => app.Get<DataGridView>("dataGridView1").RowCount == App.Units.Length, 15000);
+            Assert.Equal(App.Units.Length, app.Ui(() => app.Get<DataGridView>("dataGridView1").RowCount));
         }
     }
 }
