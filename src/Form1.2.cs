@@ -5,7 +5,7 @@ namespace VbotFinder
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Handles one reply held in byteRxData from epSender and updates the form by the type byte
+        /// Handles one reply held in byteRxData from sender and updates the form by the type byte
         /// at index 7. Byte 3 gives the payload length. Most replies are also checked for 0x90 at
         /// byte 8, 0x50 at byte 9 and 0xFF as the last byte. Only ObjectDisposedException is
         /// swallowed; any other exception, such as from float.Parse or SelectedIndex, leaves this
@@ -57,9 +57,9 @@ namespace VbotFinder
                     {
                         this.picTally.Image = this.srcNBOT_Status1;
                     }
-                    // epSender text is matched against the grid's address column plus ":52381" in
-                    // SetVBOTResult.
-                    SetVBOTResult(epSender.ToString());
+                    // The reply's sender text is matched against the grid's address column plus
+                    // ":52381" in SetVBOTResult.
+                    SetVBOTResult(sender.ToString());
                     // Pumps pending window messages so the row colour change is painted while the
                     // caller keeps the UI thread busy.
                     Application.DoEvents();

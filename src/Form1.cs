@@ -693,7 +693,9 @@ namespace VbotFinder
                 int nReadBytes = serverSocket.EndReceiveFrom(ar, ref epSender);
 
                 serverSocket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epSender, new AsyncCallback(OnReceive), null);
-                this.Invoke(new EventHandler(OnVBOTReceive));
+                // The reply's sender goes with it, as the next send may point epSender elsewhere
+                // before the UI thread runs the handler.
+                this.Invoke(new EventHandler(OnVBOTReceive), epSender, EventArgs.Empty);
             }
             catch (ObjectDisposedException)
             {
