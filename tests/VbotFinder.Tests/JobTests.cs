@@ -347,6 +347,8 @@ namespace VbotFinder.Tests
                     app.Click(button);
                     app.WaitLine(mark, "10.77.0.4 changed " + change);
                 }
+                mark = app.Mark();
+                app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 0);
                 app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 3);
                 app.WaitLine(mark, "10.77.0.4 replied: 01 11 00 29", 3000);
                 Thread.Sleep(300);
