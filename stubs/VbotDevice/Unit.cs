@@ -231,7 +231,11 @@ namespace VbotDevice
                 case 0x0435: r.Add((byte)wbMode); break;
                 case 0x0439: r.Add((byte)(aeMode & 0x0F)); break;
                 case 0x0400: r.Add(0x02); break;                      // power: on
-                case 0x0002: r.AddRange(new byte[] { 0x00, 0x20, 0x00, 0x00, 0x00, 0x00, 0x02 }); break; // version
+                case 0x0002:                                          // version: vendor, model, ROM (the unit's), socket
+                    r.AddRange(new byte[] { 0x00, 0x20, 0x00, (byte)Layout });
+                    r.AddRange(Version.Split('.').Take(2).Select(byte.Parse));
+                    r.Add(0x02);
+                    break;
                 default: return new List<byte> { 0x90, 0x60, 0x02, 0xFF };   // syntax error
             }
             r.Add(0xFF);
