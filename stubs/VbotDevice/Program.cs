@@ -37,8 +37,7 @@ namespace VbotDevice
                 unit.SettingsSocket = Bind(IPAddress.Parse(unit.Ip), 3366);
                 unit.CameraSocket = Bind(IPAddress.Parse(unit.Ip), 52380);
                 unit.ViscaSocket = Bind(IPAddress.Parse(unit.Ip), 52381);
-                Unit owner = unit;
-                Listen(unit.ViscaSocket, (data, from) => owner.OnVisca(data, from));
+                Listen(unit.ViscaSocket, unit.OnVisca);
                 Console.WriteLine($"unit {unit.Hostname} {unit.Mac} at {unit.Ip}, layout {unit.Layout}");
             }
             Console.WriteLine("ready");
@@ -54,7 +53,7 @@ namespace VbotDevice
             }
         }
 
-        static Socket Bind(IPAddress address, int port)
+        internal static Socket Bind(IPAddress address, int port)
         {
             var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
@@ -63,7 +62,7 @@ namespace VbotDevice
             return socket;
         }
 
-        static void Listen(Socket socket, Action<byte[], IPEndPoint> handler)
+        internal static void Listen(Socket socket, Action<byte[], IPEndPoint> handler)
         {
             var thread = new Thread(() =>
             {

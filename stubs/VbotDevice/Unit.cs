@@ -101,35 +101,16 @@ namespace VbotDevice
         {
             try
             {
-                var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                socket.Bind(new IPEndPoint(IPAddress.Parse(ip), 52381));
+                Socket socket = Program.Bind(IPAddress.Parse(ip), 52381);
                 ViscaSocket.Close();
                 ViscaSocket = socket;
-                Ip = ip;
-                Unit self = this;
-                new Thread(() => ReceiveLoop(self, socket)) { IsBackground = true }.Start();
+                Program.Listen(socket, OnVisca);
             }
             catch (Exception ex)
             {
                 Console.WriteLine($"{Ip} cannot take address {ip}: {ex.Message}");
-                Ip = ip;
             }
-        }
-
-        static void ReceiveLoop(Unit unit, Socket socket)
-        {
-            var buffer = new byte[2048];
-            while (true)
-            {
-                EndPoint from = new IPEndPoint(IPAddress.Any, 0);
-                int n;
-                try { n = socket.ReceiveFrom(buffer, ref from); }
-                catch (Exception) { return; }
-                byte[] data = new byte[n];
-                Array.Copy(buffer, data, n);
-                lock (Program.Sync) unit.OnVisca(data, (IPEndPoint)from);
-            }
+            Ip = ip;
         }
 
         public byte[] CameraNetworkReply()
