@@ -111,9 +111,9 @@ namespace VbotDevice
             {
                 if (text == "get-seltazo")
                 {
-                    byte[] reply = Encoding.UTF8.GetBytes(unit.FindReply());
-                    unit.SettingsSocket.SendTo(reply, from);
-                    Console.WriteLine($"3366 {unit.Ip} replied: {unit.FindReply()}");
+                    string reply = unit.FindReply();
+                    unit.SettingsSocket.SendTo(Encoding.UTF8.GetBytes(reply), from);
+                    Console.WriteLine($"3366 {unit.Ip} replied: {reply}");
                 }
                 else
                 {
