@@ -29,7 +29,7 @@ namespace VbotDevice
         int shutter = 4, iris = 10, level = 7, gain = 2, isoLimit = 12, kelvin = 60, rGain = 40, bGain = 45;
         int torque = 500;
         bool torqueAuto;
-        readonly int?[][] presets = new int?[256][];
+        readonly int[][] presets = new int[256][];
         readonly byte[] presetSpeed = new byte[256];
 
         public Unit(string ip, string hostname, string mac, string version, int layout)
@@ -309,9 +309,9 @@ namespace VbotDevice
                 case 0x0409: torqueAuto = v == 0x41; changed = $"servo torque auto check {(torqueAuto ? "on" : "off")}"; break;
                 case 0x043F when v <= 0x02:
                     int n = p[5];
-                    if (v == 0x01) presets[n] = new int?[] { pan, tilt, zoom, focus };
+                    if (v == 0x01) presets[n] = new[] { pan, tilt, zoom, focus };
                     else if (v == 0x00) presets[n] = null;
-                    else if (presets[n] != null) { pan = presets[n][0].Value; tilt = presets[n][1].Value; zoom = presets[n][2].Value; focus = presets[n][3].Value; }
+                    else if (presets[n] != null) { pan = presets[n][0]; tilt = presets[n][1]; zoom = presets[n][2]; focus = presets[n][3]; }
                     changed = $"preset {n} {(v == 0x01 ? "saved" : v == 0x00 ? "cleared" : presets[n] != null ? $"recalled: pan/tilt {pan}/{tilt}" : "recalled: empty")}";
                     break;
             }
