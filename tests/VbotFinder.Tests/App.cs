@@ -164,6 +164,14 @@ namespace VbotFinder.Tests
             Ui(() => typeof(Control).GetMethod(method, Any).Invoke(Get<Control>(control), new object[] { e }));
         }
 
+        /// <summary>Clicks a button with the mouse: its MouseDown, Click and MouseUp in turn.</summary>
+        public void Press(string button)
+        {
+            Raise(button, "OnMouseDown", Mouse(5, 5));
+            Click(button);
+            Raise(button, "OnMouseUp", Mouse(5, 5));
+        }
+
         public static MouseEventArgs Mouse(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
 
         /// <summary>The grid's rows as text, and each row's fore colour.</summary>

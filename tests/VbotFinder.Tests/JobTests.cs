@@ -369,21 +369,18 @@ namespace VbotFinder.Tests
         public void MotorButtons_ReachTheUnit()
         {
             app.Connect("10.77.0.4");
+            int start = app.Mark();
             foreach (var (button, packet) in new[] {
+                ("button1", "81 01 04 3F 22 7F FF"), ("button2", "81 01 04 3F 23 7F FF"), ("button3", "81 01 06 06 10 FF"),
                 ("butM_U", "81 01 7E 01 02 30 02 FF"), ("butM_D", "81 01 7E 01 02 30 03 FF"), ("butM_L", "81 01 7E 01 02 30 04 FF"),
                 ("butM_R", "81 01 7E 01 02 30 05 FF"), ("butM_M", "81 01 06 06 02 FF"), ("butM_E", "81 01 7E 01 02 00 01 FF"),
-                ("butM_C", "81 11 06 06 03 FF"), ("button1", "81 01 04 3F 22 7F FF"), ("button2", "81 01 04 3F 23 7F FF"),
-                ("button3", "81 01 06 06 10 FF") })
+                ("butM_C", "81 11 06 06 03 FF") })
             {
                 int mark = app.Mark();
-                app.Click(button);
+                app.Press(button);
                 app.WaitLine(mark, packet);
             }
-            int m = app.Mark();
-            app.Raise("button1", "OnMouseDown", App.Mouse(5, 5));
-            app.Raise("button1", "OnMouseUp", App.Mouse(5, 5));
-            app.WaitLine(m, "81 01 06 01 18 18 01 01 FF");
-            app.WaitLine(m, "81 01 06 01 18 18 03 03 FF");
+            Assert.DoesNotContain(app.Lines(start), l => l.Contains("pan/tilt drive"));
         }
 
         [Fact]
@@ -481,9 +478,10 @@ namespace VbotFinder.Tests
 
             foreach (var (button, packet) in new[] { ("button4", "81 01 00 01 FF"), ("button5", "81 09 00 02 FF"), ("button11", "81 09 04 00 FF") })
             {
-                app.Click(button);
+                app.Press(button);
                 app.WaitLine(mark, packet);
             }
+            Assert.DoesNotContain(app.Lines(mark), l => l.Contains("pan/tilt drive"));
         }
     }
 }
