@@ -141,8 +141,8 @@ namespace VbotFinder.Tests
                 // Mono's message box ignores a button's PerformClick; its answer is set directly.
                 if (dialog.GetType().Name == "MessageBoxForm" && Enum.TryParse(button, out DialogResult result))
                     dialog.DialogResult = result;
-                else
-                    b.PerformClick();
+                else // posted, so that a box the click opens in turn ends in a failure, not a hang
+                    dialog.BeginInvoke(new Action(b.PerformClick));
                 return t;
             })) != null, ms);
             Assert.True(WaitFor(() => done.IsCompleted, ms), "the action did not end; open: " + string.Join(", ", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.Text + "/" + f.Visible).ToList())));

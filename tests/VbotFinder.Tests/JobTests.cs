@@ -177,6 +177,9 @@ namespace VbotFinder.Tests
             File.WriteAllText(Path.Combine(dir, "vbot_fw_test.bin"), "firmware");
             string beside = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vbot_fw_test.bin");
             File.Delete(beside);
+            // Mono's file dialog opens in the last folder it used, else on the desktop, and refuses
+            // Open with a box when that folder does not exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
 
             app.Type("textHOST_IP", "10.77.0.20");
             app.Answer(() => app.Click("butFileSelect"), "Open", dialog =>
