@@ -181,16 +181,17 @@ namespace VbotFinder
 
                     //PanAngle D[12:15]を受けて表示"+000.00"＋画像回転
                     tGetPanAngle.Text = GetFormat2((GetNBOTAngle(Rxdat[34], Rxdat[35], Rxdat[36], Rxdat[37])).ToString());
-                    // The angle is read back from the formatted text, so the image turns by the
-                    // value rounded to two decimals. The trailing space that GetFormat2 adds is
-                    // accepted because float.Parse allows trailing white space by default.
-                    float fsangle = float.Parse(tGetPanAngle.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                    this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
+                    // The angle is read back from the formatted text, in the culture GetFormat2
+                    // wrote it in, so the image turns by the value rounded to two decimals. The
+                    // trailing space that GetFormat2 adds is accepted because float.Parse allows
+                    // trailing white space by default. The image it replaces is released.
+                    float fsangle = float.Parse(tGetPanAngle.Text);
+                    using (Image old = this.picPan1.Image) this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
 
                     //TiltAngle D[16:19]を受けて表示"+000.00"＋画像回転
                     tGetTiltAngle.Text = GetFormat2((GetNBOTAngle(Rxdat[38], Rxdat[39], Rxdat[40], Rxdat[41])).ToString());
-                    float fnangle = float.Parse(tGetTiltAngle.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                    this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
+                    float fnangle = float.Parse(tGetTiltAngle.Text);
+                    using (Image old = this.picTilt1.Image) this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
 
 
                     //D[20]の8bit目~1bit目
@@ -493,11 +494,11 @@ namespace VbotFinder
                         // rotation reads its angle back from its own text box.
                         tGetTiltAngle.Text = GetFormat2((GetNBOTAngle(Rxdat[14], Rxdat[15], Rxdat[16], Rxdat[17])).ToString());
                         //tilt回転
-                        float fnangle = float.Parse(tGetTiltAngle.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                        this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
+                        float fnangle = float.Parse(tGetTiltAngle.Text);
+                        using (Image old = this.picTilt1.Image) this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
                         //pan回転
-                        float fsangle = float.Parse(tGetPanAngle.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                        this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
+                        float fsangle = float.Parse(tGetPanAngle.Text);
+                        using (Image old = this.picPan1.Image) this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
                     }
                 }
                 else if (Rxdat[7] == 0x0B)
@@ -771,6 +772,7 @@ namespace VbotFinder
             gp.RotateTransform(angle);
             gp.TranslateTransform(-src.Width / 2, -src.Height / 2);
             gp.DrawImage(src, new Point(0, 0));
+            gp.Dispose();
             return bmp;
         }
         // TiltBoxたんprcTiltのサイズにbitmapを書き込む
@@ -782,6 +784,7 @@ namespace VbotFinder
             gp.RotateTransform(angle);
             gp.TranslateTransform(-src.Width / 2, -src.Height / 2);
             gp.DrawImage(src, new Point(0, 0));
+            gp.Dispose();
             return bmp;
         }
 
@@ -849,9 +852,8 @@ namespace VbotFinder
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
-                    // A row whose address cell is empty throws here, and the empty catch then ends
-                    // the loop, so rows after it are not checked for this reply.
-                    if (rx_vbot == dataGridView1.Rows[row].Cells[1].Value.ToString() + ":52381")
+                    // A row whose address cell is empty matches no reply.
+                    if (rx_vbot == dataGridView1.Rows[row].Cells[1].Value?.ToString() + ":52381")
                     {
                         ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.ForeColor = Color.FromArgb(0,200,0);
                         ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 200, 0);

@@ -312,6 +312,7 @@ namespace VbotFinder
                 }
                 catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(ex.Message);
 
                 }
@@ -379,6 +380,7 @@ namespace VbotFinder
                 }
                 catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(ex.Message);
                 }
 
@@ -445,6 +447,7 @@ namespace VbotFinder
 
                 catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(ex.Message);
                 }
             }
@@ -513,6 +516,7 @@ namespace VbotFinder
 
                 catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(ex.Message);
                 }
             }
@@ -589,6 +593,7 @@ namespace VbotFinder
 
                 catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(ex.Message);
                 }
             }
@@ -721,6 +726,7 @@ namespace VbotFinder
                     // only one such socket can be open at a time, and every path below closes it.
                     IPEndPoint BroadcastLocalEndPoint = new IPEndPoint(IPAddress.Parse(broadcast_ip), port);
                     serverBroadcastFind = new UdpClient(BroadcastLocalEndPoint);
+                    UdpClient findClient = serverBroadcastFind;
                     serverBroadcastFind.EnableBroadcast = true;
                     IPEndPoint BroadcastRemoteEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), port);
                     serverBroadcastFind.Send(sendByte, sendByte.Length, BroadcastRemoteEndPoint);
@@ -750,7 +756,9 @@ namespace VbotFinder
                     }
                     Cursor.Current = Cursors.Default;
 
-
+                    // A set command or camera search clicked during the wait points the shared
+                    // field at its own socket or clears it; the search reads and closes its own.
+                    serverBroadcastFind = findClient;
                     if (serverBroadcastFind == null)
                     {
                         return;

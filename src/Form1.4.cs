@@ -198,7 +198,7 @@ public partial class Form1 : Form
     if (MessageBox.Show("do you really want to Update your VBOT?", "VBOT Reset",
                         MessageBoxButtons.YesNo) == DialogResult.Yes)
     {
-      if (textHOST_IP.TextLength < 10 || !ValidateIPv4(textHOST_IP.Text))
+      if (textHOST_IP.TextLength < 7 || !ValidateIPv4(textHOST_IP.Text))
         MessageBox.Show("Please try after completing the previous update.", "VBOT Update HOST IP error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
       else if (textUpdateFile.TextLength < 10 || textUpdateFile.Text.IndexOfAny(new[] { '"', '%' }) >= 0)
@@ -265,12 +265,15 @@ public partial class Form1 : Form
           if (filename != current_dir + "\\" + openDlg.SafeFileName.ToString())
             File.Copy(filename, current_dir + "\\" + openDlg.SafeFileName.ToString());
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+          // A failed copy, such as over a locked older copy, is shown and the name is not set.
+          MessageBox.Show(ex.Message, "VBOT Update Update File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          return;
         }
 
-        // Only the bare file name is stored, and that is what the batch command receives. Delete
-        // and copy errors are ignored, so the name is set even if the copy failed.
+        // Only the bare file name is stored, and that is what the batch command receives. An
+        // older copy that could not be deleted makes the copy fail above.
         textUpdateFile.Text = openDlg.SafeFileName.ToString();
       }
     }

@@ -54,7 +54,7 @@ namespace VbotFinder
 
 
         #region GetTime
-        private int GetTime()
+        private long GetTime()
         {
             try
             {
@@ -62,7 +62,7 @@ namespace VbotFinder
                 TimeSpan tm = DateTime.Now.ToUniversalTime() - new DateTime(1970, 1, 1);
                 // Adding 0.5 before the cast rounds to the nearest millisecond: 41.6 becomes 42,
                 // where a bare cast would give 41.
-                return (int)(tm.TotalMilliseconds + 0.5);
+                return (long)(tm.TotalMilliseconds + 0.5);
             }
             catch (Exception ex)
             {
@@ -828,12 +828,13 @@ namespace VbotFinder
                     Byte zoom_position_3 = Convert.ToByte((data >> 8) & 0x0F);
                     Byte zoom_position_2 = Convert.ToByte((data >> 4) & 0x0F);
                     Byte zoom_position_1 = Convert.ToByte((data >> 0) & 0x0F);
-                    SendSonyVISCA(8, 0x11, 4, 0x47, Convert.ToByte(0x30 + Convert.ToByte(8)), zoom_position_4, zoom_position_3, zoom_position_2, zoom_position_1, (byte)(0xFF & 255));
+                    SendSonyVISCA(0, 8, 17, 4, 0x47, Convert.ToByte(0x30 + Convert.ToByte(8)), zoom_position_4, zoom_position_3, zoom_position_2, zoom_position_1);
                 }
                 else if (Tilt_curr_Dir == 9 && Pan_curr_Dir == 0)
                 {
                     String result = "1000";
-                    Byte focus_position = Convert.ToByte(result);
+                    // Only the low nibble of the value fits beside the 0x40.
+                    Byte focus_position = Convert.ToByte(Convert.ToInt16(result) & 0x0F);
                     SendSonyVISCA(0, 04, 0x11, 4, 7, Convert.ToByte(0x40 + focus_position), 255, 255, 255, 255);
                 }
 

@@ -760,10 +760,10 @@ namespace VbotFinder
                     m_AE_GAIN_COMMAND_DOWN = true;
                     break;
                 case 0x07:
-                    m_AE_GAIN_COMMAND_UP = true;
+                    m_AE_GAIN_LIMIT_COMMAND_UP = true;
                     break;
                 case 0x08:
-                    m_AE_GAIN_COMMAND_DOWN = true;
+                    m_AE_GAIN_LIMIT_COMMAND_DOWN = true;
                     break;
 
                 case 0x0B:

@@ -78,8 +78,9 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private void butDirZoom_Click(object sender, EventArgs e) {
 		short iVal = 570;
-		// The value is clamped to 570..7300 before it is split. Non-numeric text makes
-		// Convert.ToInt32 throw.
+		// The value is clamped to 570..7300 before it is split. Text that is no number sends
+		// nothing.
+		if (!int.TryParse(text_Zoom_VALUE.Text, out _)) return;
 		if (Convert.ToInt32(text_Zoom_VALUE.Text) > 7300) iVal = 7300;
 		else if (Convert.ToInt32(text_Zoom_VALUE.Text) < 570) iVal = 570;
 		else iVal = Convert.ToInt16(text_Zoom_VALUE.Text);
@@ -98,6 +99,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private void butDirZoomVisca_Click(object sender, EventArgs e) {
 		short iVal = 0;
+		if (!int.TryParse(text_Zoom_VALUE.Text, out _)) return;
 		if (Convert.ToInt32(text_Zoom_VALUE.Text) > 7300) iVal = 7300;
 		else if (Convert.ToInt32(text_Zoom_VALUE.Text) < 570) iVal = 570;
 		else iVal = Convert.ToInt16(text_Zoom_VALUE.Text);
@@ -123,7 +125,9 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_Focus_Click(object sender, EventArgs e) {
 		int iData = 10;
 		int iVal = 10;
-		// Only the upper end is clamped, to 0x800, which is sent as nibbles 0,8,0,0.
+		// Only the upper end is clamped, to 0x800, which is sent as nibbles 0,8,0,0. Text that is
+		// no number sends nothing.
+		if (!int.TryParse(text_Focus_XF605_VALUE.Text, out _)) return;
 		if (Convert.ToInt32(text_Focus_XF605_VALUE.Text) > 0x800) iVal = 0x800;
 		else iVal = Convert.ToInt16(text_Focus_XF605_VALUE.Text);
 
@@ -154,6 +158,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private void butDir_AE_Brightness_Click(object sender, EventArgs e) {
 		int iData = cb_AE_Level.SelectedIndex;
+		if (iData < 0) return;
 		byte data1 = (byte)(0);
 		byte data2 = (byte)(0);
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
@@ -188,6 +193,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	}
 
 	private void butDir_WB_RGain_Click(object sender, EventArgs e) {
+		if (cb_WB_RGain.SelectedIndex < 0) return;
 		byte iData = (byte)cb_WB_RGain.SelectedIndex;
 		byte data1 = (byte)(0);
 		byte data2 = (byte)(0);
@@ -199,6 +205,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	}
 
 	private void butDir_WB_BGain_Click(object sender, EventArgs e) {
+		if (cb_WB_BGain.SelectedIndex < 0) return;
 		byte iData = (byte)cb_WB_BGain.SelectedIndex;
 		byte data1 = (byte)(0);
 		byte data2 = (byte)(0);
@@ -211,8 +218,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private void butDir_WB_Gain_Click(object sender, EventArgs e) {
 		int iData = 10; int iVal = 10;
-		// Only the upper end is clamped, to 15000. The text must parse as an integer, otherwise
-		// Convert throws.
+		// Only the upper end is clamped, to 15000. Text that is no integer sends nothing.
+		if (!int.TryParse(text_WBGain_VALUE.Text, out _)) return;
 		if (Convert.ToInt32(text_WBGain_VALUE.Text) >= 15000) iVal = 15000;
 		else iVal = Convert.ToInt16(text_WBGain_VALUE.Text);
 
@@ -487,7 +494,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	/// timer2 starts a fresh run of position inquiries.
 	/// </summary>
 	private void butDir_PanTilt_Click(object sender, EventArgs e) {
-		butAbsoluteApply();
+		// Text that is no angle, or an angle past the count's range, sends nothing.
+		try { butAbsoluteApply(); } catch (Exception) { return; }
 		SONY_VISCA_SENDExControl((byte)200, (byte)0x01, (byte)0);
 		g_GetInteval_Wate_CNT = 0;
 		timer2.Interval = g_GetInteval_Wate_Time;
@@ -498,7 +506,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	/// Same sequence as the absolute move, using the relative values and selector 2.
 	/// </summary>
 	private void butSetDegreeRelative_Click(object sender, EventArgs e) {
-		butRelativeApply();
+		try { butRelativeApply(); } catch (Exception) { return; }
 		SONY_VISCA_SENDExControl((byte)200, (byte)0x02, (byte)0);
 		g_GetInteval_Wate_CNT = 0;
 		timer2.Interval = g_GetInteval_Wate_Time;
@@ -631,6 +639,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(GetTimeString() + "PanReverse set End");
 			} catch (Exception ex) {
+				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(ex.Message);
 			}
 		} catch (Exception ex) {
@@ -670,6 +679,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(GetTimeString() + "PanTiltChange set End");
 			} catch (Exception ex) {
+				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(ex.Message);
 			}
 		} catch (Exception ex) {
@@ -708,6 +718,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(GetTimeString() + "seltazo-set-RunIn set End");
 			} catch (Exception ex) {
+				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(ex.Message);
 			}
 		} catch (Exception ex) {
@@ -756,6 +767,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(GetTimeString() + "seltazo-set-Fac set End");
 			} catch (Exception ex) {
+				if (serverBroadcastFind != null) serverBroadcastFind.Close();
 				Console.WriteLine(ex.Message);
 			}
 		} catch (Exception ex) {

@@ -79,8 +79,7 @@ namespace VbotFinder
                     {
                         Application.DoEvents();
                         // A new socket is bound on port 3366 for each click and closed after the
-                        // send. Any exception here, including a bind error, ends the click with no
-                        // message.
+                        // send. Any exception here, including a bind error, closes it and is shown.
                         serverBroadcastFind = null;
                         IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(my_ip), port);
                         serverBroadcastFind = new UdpClient(ipep);
@@ -99,8 +98,10 @@ namespace VbotFinder
                         if (serverBroadcastFind != null) serverBroadcastFind.Close();
                         Console.WriteLine(GetTimeString() + "Limit Pan set End");
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        if (serverBroadcastFind != null) serverBroadcastFind.Close();
+                        MessageBox.Show(ex.Message, "Set vBOT Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }
@@ -138,8 +139,10 @@ namespace VbotFinder
                     if (serverBroadcastFind != null) serverBroadcastFind.Close();
                     Console.WriteLine(GetTimeString() + "Limit Pan set End");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    if (serverBroadcastFind != null) serverBroadcastFind.Close();
+                    MessageBox.Show(ex.Message, "Set vBOT Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -277,9 +280,9 @@ namespace VbotFinder
         private void butServoTorqueSet_Click(object sender, EventArgs e)
         {
             short n_ServoTorque;
-            n_ServoTorque = Convert.ToInt16(textServoTorque.Text);
-            // Only values from 201 to 850 are sent. Anything else does nothing and shows no
-            // message.
+            short.TryParse(textServoTorque.Text, out n_ServoTorque);
+            // Only values from 201 to 850 are sent. Anything else, text that is no number
+            // included, does nothing and shows no message.
             if ((n_ServoTorque > 200) && (n_ServoTorque <= 850))
             {
                 short s_Torque_Data;
@@ -406,12 +409,12 @@ namespace VbotFinder
 
             string SelectMACaddress = "00:50:c2:6e:90:00";
 
-            int rowsCount = dataGridView1.Rows.GetRowCount(DataGridViewElementStates.Visible);
+            int rowsCount = dataGridView1.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             if (rowsCount > 0)
             {
-                // The only check is that visible rows exist. The value comes from the third cell
-                // of the row holding the first selected cell.
+                // The only check is that a selected row exists. The value comes from the third
+                // cell of the row holding the first selected cell.
                 int rowIndex = dataGridView1.SelectedCells[0].RowIndex;
                 SelectMACaddress = dataGridView1.Rows[rowIndex].Cells[2].Value.ToString();
             }
@@ -427,6 +430,11 @@ namespace VbotFinder
             byte[] MAC = Encoding.UTF8.GetBytes("MAC:" + MAC_Addr);
 
             // IP 전송
+            if (!ValidateIPv4(textSony_IP.Text))
+            {
+                MessageBox.Show("Please check your camera IP", "Set vBOT Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             string[] aIP_1 = textSony_IP.Text.Split('.');
             string strIP_1_2_3 = $"{aIP_1[0]}.{aIP_1[1]}.{aIP_1[2]}";
             string strIP_Gateway = strIP_1_2_3 + ".1";

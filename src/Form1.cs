@@ -595,7 +595,7 @@ namespace VbotFinder
 
                                 IPEndPoint ipeSend = new IPEndPoint(IPAddress.Any, nServerPort);
                                 EndPoint epTemp = (EndPoint)ipeSend;
-                                serverSocket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epTemp, new AsyncCallback(OnReceive), null);
+                                serverSocket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epTemp, new AsyncCallback(OnReceive), serverSocket);
                                 // Stops at the first matching address so the port is bound only
                                 // once.
                                 return;
@@ -680,22 +680,28 @@ namespace VbotFinder
         //when the server recieves any data
         private void OnReceive(IAsyncResult ar)
         {
-            // Runs on a thread-pool thread. The next receive is posted before the UI handler runs,
-            // so a datagram arriving meanwhile still has a pending read. Invoke then blocks this
-            // thread until OnVBOTReceive finishes on the UI thread. ObjectDisposedException is
-            // expected once VISCAReceiveSet closes the socket, and it ends this receive loop
-            // quietly.
+            // Runs on a thread-pool thread. Invoke blocks this thread until OnVBOTReceive
+            // finishes on the UI thread, and only then is the next receive posted into
+            // byteRxData, so a datagram arriving meanwhile waits in the socket and cannot
+            // overwrite the one being read. ObjectDisposedException is expected once
+            // VISCAReceiveSet closes the socket, and it ends this receive loop quietly.
+            Socket socket = (Socket)ar.AsyncState;
             try
             {
-                // A datagram longer than the 1024-byte byteRxData makes EndReceiveFrom throw
-                // SocketException. That falls into the general catch, so no new receive is posted
-                // and listening stops until VISCAReceiveSet runs again.
-                int nReadBytes = serverSocket.EndReceiveFrom(ar, ref epSender);
+                try
+                {
+                    // A datagram longer than the 1024-byte byteRxData can make EndReceiveFrom
+                    // throw SocketException; that datagram is dropped and listening goes on.
+                    int nReadBytes = socket.EndReceiveFrom(ar, ref epSender);
 
-                serverSocket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epSender, new AsyncCallback(OnReceive), null);
-                // The reply's sender goes with it, as the next send may point epSender elsewhere
-                // before the UI thread runs the handler.
-                this.Invoke(new EventHandler(OnVBOTReceive), epSender, EventArgs.Empty);
+                    // The reply's sender goes with it, as the next send may point epSender
+                    // elsewhere before the UI thread runs the handler.
+                    this.Invoke(new EventHandler(OnVBOTReceive), epSender, EventArgs.Empty);
+                }
+                finally
+                {
+                    socket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epSender, new AsyncCallback(OnReceive), socket);
+                }
             }
             catch (ObjectDisposedException)
             {

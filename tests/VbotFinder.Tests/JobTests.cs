@@ -68,6 +68,17 @@ namespace VbotFinder.Tests
             Assert.Equal(Green, app.RowColor(app.RowOf("00:50:c2:6e:90:02")));
             Thread.Sleep(500);
             Assert.Equal(Red, app.RowColor(app.RowOf("00:50:c2:6e:90:09")));
+
+            // A row with no address before the answering one does not keep it red.
+            int last = new[] { "01", "02", "03", "04" }.Select(m => app.RowOf("00:50:c2:6e:90:" + m)).Max();
+            app.Ui(() =>
+            {
+                app.Get<DataGridView>("dataGridView1").Rows[0].Cells[1].Value = null;
+                app.Get<DataGridView>("dataGridView1").Rows[last].DefaultCellStyle.ForeColor = Red;
+            });
+            app.Type("textHOST_IP", rows[last][1]);
+            app.Click("butInq_Tally");
+            Assert.True(app.WaitUi(() => app.RowColor(last) == Green));
         }
 
         [Fact]
@@ -336,6 +347,12 @@ namespace VbotFinder.Tests
                 Thread.Sleep(600);
                 Assert.DoesNotContain(app.Lines(stopped), l => l.Contains(packet));
             }
+
+            // Codes 7 and 8 step the gain limit, not the gain.
+            app.Call("SetUpDownCommand", (byte)7);
+            var flags = new[] { app.Get<bool>("m_AE_GAIN_LIMIT_COMMAND_UP"), app.Get<bool>("m_AE_GAIN_COMMAND_UP") };
+            app.Call("SetUpDownCommand", (byte)0);
+            Assert.Equal(new[] { true, false }, flags);
         }
 
         [Fact]
@@ -422,6 +439,14 @@ namespace VbotFinder.Tests
             app.Type("text_WBGain_VALUE", "5000");
             app.Click("butDir_WB_Gain");
             app.WaitLine(mark, "Kelvin index 60");
+            // Text that is no number sends nothing.
+            int typo = app.Mark();
+            app.Type("text_Zoom_VALUE", "x");
+            app.Click("butDirZoom");
+            app.Type("tGetPanAngle", "x");
+            app.Click("butDir_PanTilt");
+            Thread.Sleep(300);
+            Assert.DoesNotContain(app.Lines(typo), l => l.Contains("10.77.0.3 from"));
 
             // Absolute and relative moves, followed by position polling.
             app.Type("tGetPanAngle", "20");
@@ -446,6 +471,18 @@ namespace VbotFinder.Tests
             Assert.Equal("77", app.Text("cb_WB_RGain"));
             Thread.Sleep(2500);
             Assert.Single(app.Lines(mark), l => l.Contains("81 39 04 50 FF"));
+
+            // Two replies that arrive while the window is busy are each read as it was sent.
+            app.Type("text_Zoom_VALUE", "0");
+            app.Form.BeginInvoke(new Action(() => Thread.Sleep(1000)));
+            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Parse("10.77.0.1"), 0)))
+                foreach (var reply in new[] { new byte[] { 0x04, 0x90, 0x50, 0x04, 0, 0, 0, 0xFF }, new byte[] { 0x0B, 0x90, 0x50, 0, 0x08, 0, 0, 0xFF } })
+                {
+                    byte[] frame = new byte[] { 1, 0x11, 0, 7, 0, 0, 0 }.Concat(reply).ToArray();
+                    udp.Send(frame, frame.Length, new IPEndPoint(IPAddress.Parse("10.77.0.1"), 52381));
+                }
+            Assert.True(app.WaitUi(() => app.Get<TextBox>("text_Focus_XF605_VALUE").Text == "2048"));
+            Assert.Equal("7300", app.Text("text_Zoom_VALUE"));
         }
 
         [Fact]
@@ -474,6 +511,8 @@ namespace VbotFinder.Tests
             app.WaitLine(mark, "52380 from 10.77.0.1:52380: ENQ:network");
             app.WaitLine(mark, "52380 10.77.0.4 replied: \u0002MAC:00-50-C2-6E-90-03");
 
+            app.Type("textSony_IP", "10.77");
+            Assert.Equal("Set vBOT Error", app.Answer(() => app.Click("button8")));
             app.Type("textSony_IP", "10.77.0.150");
             app.Click("button8");
             app.WaitLine(mark, "10.77.0.4 changed camera network -> 10.77.0.150 255.255.255.0 10.77.0.1 VBOT2");
