@@ -759,10 +759,6 @@ namespace VbotFinder
                     // A set command or camera search clicked during the wait points the shared
                     // field at its own socket or clears it; the search reads and closes its own.
                     serverBroadcastFind = findClient;
-                    if (serverBroadcastFind == null)
-                    {
-                        return;
-                    }
 
                     try
                     {
