@@ -82,8 +82,35 @@ namespace VbotFinder.Tests
             }
         }
 
+        /// <summary>
+        /// Runs action on the UI thread. When it leaves a status poll for timer3 to send (a row
+        /// select, or showing the direct values page), waits until the unit's answer has been read
+        /// (the pan image is replaced) and the controls are enabled again, so no later step meets it.
+        /// </summary>
+        void Polled(Action action)
+        {
+            Image asked = Ui(() => { action(); return Get<bool>("m_bPolling") ? Get<PictureBox>("picPan1").Image : null; });
+            if (asked != null && Form.InvokeRequired) // on the UI thread itself, as in Answer, the answer cannot be read while waiting
+                Assert.True(WaitUi(() => !Get<bool>("m_bPolling") && Get<PictureBox>("picPan1").Image != asked && Get<Button>("but_Preset_Mode").Enabled),
+                    "the status poll was not answered");
+        }
+
+        /// <summary>
+        /// Waits for a quiet window: a status poll left unsent, timer2's position polling and the
+        /// tally answer that enables the controls after a find have all been answered.
+        /// </summary>
+        public void Settle()
+        {
+            Polled(() => { });
+            Assert.True(WaitUi(() => !Get<System.Windows.Forms.Timer>("timer2").Enabled && Get<Button>("but_Preset_Mode").Enabled, 70000),
+                "the window did not become quiet");
+        }
+
+        /// <summary>Shows a tab page as the user does; the direct values page (3) asks for the status once.</summary>
+        public void ShowTab(int index) => Polled(() => Get<TabControl>("tabTest").SelectedIndex = index);
+
         /// <summary>Shows the tab page that holds the button, as the user must, and clicks it.</summary>
-        public void Click(string button) => Ui(() =>
+        public void Click(string button) => Polled(() =>
         {
             Control c = Get<Button>(button);
             for (Control p = c.Parent; p != null; p = p.Parent)
@@ -180,10 +207,10 @@ namespace VbotFinder.Tests
         public Color RowColor(int row) => Ui(() => Get<DataGridView>("dataGridView1").Rows[row].DefaultCellStyle.ForeColor);
         public int RowOf(string mac) => Rows().FindIndex(r => r[2] == mac);
 
-        /// <summary>Clicks a grid row as the user does, which selects it and fills the edit fields.</summary>
+        /// <summary>Clicks a grid row as the user does, which selects it and fills the edit fields, and waits for the poll it starts.</summary>
         public void SelectRow(int row, int column = 0)
         {
-            Ui(() =>
+            Polled(() =>
             {
                 var grid = Get<DataGridView>("dataGridView1");
                 grid.CurrentCell = grid.Rows[row].Cells[column];

@@ -15,6 +15,7 @@ namespace VbotFinder.Tests
         {
             this.app = app;
             App.WaitFor(() => app.Ui(() => app.Get<Button>("Find").Enabled) && app.Rows().Count > 0, 20000);
+            app.Settle();
         }
 
         /// <summary>Runs a find, during which 'during' is called once the units have been asked.</summary>
@@ -368,10 +369,9 @@ namespace VbotFinder.Tests
                     app.WaitLine(mark, "10.77.0.4 changed " + change);
                 }
                 mark = app.Mark();
-                app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 0);
-                app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 3);
+                app.ShowTab(0);
+                app.ShowTab(3);
                 app.WaitLine(mark, "10.77.0.4 replied: 01 11 00 29", 3000);
-                Thread.Sleep(300);
             }
 
             ClickAndPoll(("butFOCUS_AUTO", "focus mode 2"), ("butFOCUS_OnShot", "focus one push"), ("butAE_AUTO", "AE mode 0"),
@@ -410,10 +410,9 @@ namespace VbotFinder.Tests
             app.WaitUi(() => !app.Get<System.Windows.Forms.Timer>("timer2").Enabled, 15000);
             // Showing the tab asks for the status once; the values are typed after it has filled them.
             int mark = app.Mark();
-            app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 0);
-            app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 3);
+            app.ShowTab(0);
+            app.ShowTab(3);
             app.WaitLine(mark, "81 39 04 50 FF", 3000);
-            Thread.Sleep(500);
             app.Type("text_Zoom_VALUE", "3935");
             app.Click("butDirZoom");
             app.WaitLine(mark, "10.77.0.3 changed zoom 8192");
@@ -462,9 +461,9 @@ namespace VbotFinder.Tests
             Assert.Equal("9.99 ", app.Text("tGetTiltAngle"));
 
             // Selecting the tab again polls the status again, once.
-            app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 0);
+            app.ShowTab(0);
             mark = app.Mark();
-            app.Ui(() => app.Get<TabControl>("tabTest").SelectedIndex = 3);
+            app.ShowTab(3);
             app.WaitLine(mark, "81 39 04 50 FF", 3000);
             Assert.True(app.WaitUi(() => app.Get<TextBox>("text_Focus_XF605_VALUE").Text == "1000"));
             Assert.Equal("1/1000", app.Text("cb_AE_Shutter"));
