@@ -40,7 +40,7 @@ namespace VbotFinder
                 // Runs for every frame that passes the length checks, before the type byte is
                 // looked at.
                 butEnabel(true);
-                if (Rxdat[7] == 0x09)
+                if (Rxdat[7] == COM_KIND.TALLY_LAMP)
                 {
                     // Value byte 10: 0x02 shows Status3 and 0x03 shows Status2. Any other frame of
                     // this type, including one with the wrong length or markers, shows Status1 and
@@ -65,11 +65,11 @@ namespace VbotFinder
                     Application.DoEvents();
 
                 }
-                else if (Rxdat[7] == 0x15)
+                else if (Rxdat[7] == COM_KIND.BEC_GET)
                 {
                     //何もしない
                 }
-                else if (Rxdat[7] == 0x16 && i == 49)
+                else if (Rxdat[7] == COM_KIND.XF605_ALL && i == 49)
                 {
                     //Focus D[11:8]，D[ 7:4]，D[ 3:0] を受けて数値表示(XF605対応)
                     int focus = 0;
@@ -360,7 +360,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x13)
+                else if (Rxdat[7] == COM_KIND.WB_MODE)
                 {
                     //WB-Rの応答処理
                     if (Rxdat.Length == 12 && Rxdat[8] == 0x90 && Rxdat[3] == 4 && Rxdat[9] == 0x50 && Rxdat[10] == 0x00 && Rxdat[11] == 0xFF)
@@ -374,7 +374,7 @@ namespace VbotFinder
                         this.butDir_WB_Gain.BackColor = Color.AntiqueWhite;
                     }
                 }
-                else if (Rxdat[7] == 0x14)
+                else if (Rxdat[7] == COM_KIND.AE_MODE)
                 {
                     //AE-RのAuto応答処理
                     if (Rxdat.Length == 12 && Rxdat[8] == 0x90 && Rxdat[3] == 4 && Rxdat[9] == 0x50 && Rxdat[11] == 0xFF)
@@ -410,21 +410,21 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x06)
+                else if (Rxdat[7] == COM_KIND.VIDEO_SYSTEM_SET)
                 {
                     //Zoom速度トレースの応答処理
                     if (Rxdat.Length == 12 && Rxdat[8] == 0x90 && Rxdat[3] == 4 && Rxdat[9] == 0x50 && Rxdat[11] == 0xFF)
                     {
                     }
                 }
-                else if (Rxdat[7] == 0x07)
+                else if (Rxdat[7] == COM_KIND.AUDIO_SYSTEM_SET)
                 {
                     //Focus速度トレースの応答処理
                     if (Rxdat.Length == 12 && Rxdat[8] == 0x90 && Rxdat[3] == 4 && Rxdat[9] == 0x50 && Rxdat[11] == 0xFF)
                     {
                     }
                 }
-                else if (Rxdat[7] == 0x03)
+                else if (Rxdat[7] == COM_KIND.CAM_POWER)
                 {
                     //Talty応答
                     if ((Rxdat[3] == 4) && (Rxdat[8] == 0x90) && (Rxdat[9] == 0x50) && (Rxdat[10] == 0x03) && (Rxdat[11] == 0xFF))
@@ -436,7 +436,7 @@ namespace VbotFinder
                         //消灯なら全灯(02)
                     }
                 }
-                else if (Rxdat[7] == 0x04)
+                else if (Rxdat[7] == COM_KIND.ZOOMSERVO_POS)
                 {
                     //ズーム·ダイレクト·ポスの応答
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -462,7 +462,7 @@ namespace VbotFinder
                     }
 
                 }
-                else if (Rxdat[7] == 0x0A)
+                else if (Rxdat[7] == COM_KIND.ZOOMXC_POS)
                 {
                     //XF605ズームダイレクトポスの応答受信
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -483,7 +483,7 @@ namespace VbotFinder
                     }
 
                 }
-                else if (Rxdat[7] == 0x08)
+                else if (Rxdat[7] == COM_KIND.PAN_TILT_POS)
                 {
                     //X,Y Directの数値を表示"+000.00"
                     if ((Rxdat[3] == 11) && (Rxdat[9] == 0x50) && (Rxdat[18] == 0xFF))
@@ -501,7 +501,7 @@ namespace VbotFinder
                         using (Image old = this.picPan1.Image) this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
                     }
                 }
-                else if (Rxdat[7] == 0x0B)
+                else if (Rxdat[7] == COM_KIND.FOCUS)
                 {
                     //XF605フォーカスの数値受信
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -519,7 +519,7 @@ namespace VbotFinder
                         this.text_Focus_XF605_VALUE.Text = focus.ToString();
                     }
                 }
-                else if (Rxdat[7] == 0x0C)
+                else if (Rxdat[7] == COM_KIND.AE_SHUTTER)
                 {
                     //Shutter D[2:3]を受けてインデックス選択
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -539,7 +539,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x0D)
+                else if (Rxdat[7] == COM_KIND.AE_BRIGHT)
                 {
                     //AE-Levelを受けてインデックス選択
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -557,7 +557,7 @@ namespace VbotFinder
 
                     }
                 }
-                else if (Rxdat[7] == 0x0E)
+                else if (Rxdat[7] == COM_KIND.AE_GAIN)
                 {
                     //AE-Gainを受けてインデックス選択
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -574,7 +574,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x0F)
+                else if (Rxdat[7] == COM_KIND.AE_IRIS)
                 {
                     //Diaphragm(AE-IRIS)応答処理
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -591,7 +591,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x10)
+                else if (Rxdat[7] == COM_KIND.WB_RGAIN)
                 {
                     //WB-Rgainを受けてインデックス選択
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -608,7 +608,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x11)
+                else if (Rxdat[7] == COM_KIND.WB_BGAIN)
                 {
                     //WB-Bgainを受けてインデックス選択
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -625,7 +625,7 @@ namespace VbotFinder
                         }
                     }
                 }
-                else if (Rxdat[7] == 0x12)
+                else if (Rxdat[7] == COM_KIND.WB_GAIN)
                 {
                     //WB-WBGainLight受けて表示(無限遠)
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
@@ -641,7 +641,7 @@ namespace VbotFinder
 
                     }
                 }
-                else if (Rxdat[7] == 0x05)
+                else if (Rxdat[7] == COM_KIND.BLOCK_BEC)
                 {
                     //カメラRx3 無し
                 }

@@ -105,28 +105,28 @@ namespace VbotFinder
             // C# has no octal literals, so 02 and 04 are plain 2 and 4. The first byte is written
             // in decimal: 41 equals 0x29 and 57 equals 0x39. Note that 0x39 maps to kind 20 and
             // 0x35 to kind 19, so kinds are not in line order.
-            if (d1 == 9 && d2 == 0 && d3 == 02) return (byte)2;
-            else if (d1 == 9 && d2 == 04 && d3 == 00) return (byte)3;
-            else if (d1 == 9 && d2 == 04 && d3 == 0x47) return (byte)4;
-            else if (d1 == 41 && d2 == 04 && d3 == 0x50) return (byte)5;
-            else if (d1 == 9 && d2 == 06 && d3 == 0x23) return (byte)6;
-            else if (d1 == 9 && d2 == 06 && d3 == 0x24) return (byte)7;
-            else if (d1 == 9 && d2 == 06 && d3 == 0x12) return (byte)8;
-            else if (d1 == 9 && d2 == 126 && d3 == 01) return (byte)9;
-            else if (d1 == 41 && d2 == 04 && d3 == 0x47) return (byte)10;
-            else if (d1 == 41 && d2 == 04 && d3 == 0x48) return (byte)11;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x4A) return (byte)12;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x4E) return (byte)13;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x4C) return (byte)14;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x4B) return (byte)15;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x43) return (byte)16;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x44) return (byte)17;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x45) return (byte)18;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x39) return (byte)20;
-            else if (d1 == 9 && d2 == 4 && d3 == 0x35) return (byte)19;
-            else if (d1 == 41 && d2 == 4 && d3 == 0x50) return (byte)21; //MENU ON
-            else if (d1 == 57 && d2 == 4 && d3 == 0x50) return (byte)22; //MENU OFF
-            else return 1;
+            if (d1 == 9 && d2 == 0 && d3 == 02) return COM_KIND.CAM_VERSION;
+            else if (d1 == 9 && d2 == 04 && d3 == 00) return COM_KIND.CAM_POWER;
+            else if (d1 == 9 && d2 == 04 && d3 == 0x47) return COM_KIND.ZOOMSERVO_POS;
+            else if (d1 == 41 && d2 == 04 && d3 == 0x50) return COM_KIND.BLOCK_BEC;
+            else if (d1 == 9 && d2 == 06 && d3 == 0x23) return COM_KIND.VIDEO_SYSTEM_SET;
+            else if (d1 == 9 && d2 == 06 && d3 == 0x24) return COM_KIND.AUDIO_SYSTEM_SET;
+            else if (d1 == 9 && d2 == 06 && d3 == 0x12) return COM_KIND.PAN_TILT_POS;
+            else if (d1 == 9 && d2 == 126 && d3 == 01) return COM_KIND.TALLY_LAMP;
+            else if (d1 == 41 && d2 == 04 && d3 == 0x47) return COM_KIND.ZOOMXC_POS;
+            else if (d1 == 41 && d2 == 04 && d3 == 0x48) return COM_KIND.FOCUS;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x4A) return COM_KIND.AE_SHUTTER;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x4E) return COM_KIND.AE_BRIGHT;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x4C) return COM_KIND.AE_GAIN;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x4B) return COM_KIND.AE_IRIS;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x43) return COM_KIND.WB_RGAIN;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x44) return COM_KIND.WB_BGAIN;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x45) return COM_KIND.WB_GAIN;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x39) return COM_KIND.AE_MODE;
+            else if (d1 == 9 && d2 == 4 && d3 == 0x35) return COM_KIND.WB_MODE;
+            else if (d1 == 41 && d2 == 4 && d3 == 0x50) return COM_KIND.BEC_GET; //MENU ON
+            else if (d1 == 57 && d2 == 4 && d3 == 0x50) return COM_KIND.XF605_ALL; //MENU OFF
+            else return COM_KIND.NONE;
 
 
         }
