@@ -12,23 +12,23 @@ namespace VbotFinder;
 public partial class Form1 : System.Windows.Forms.Form {
 
 	private void butFOCUS_MANUAL_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)8, (byte)0, (byte)0);
+		SONY_VISCA_SENDExControl(8, 0, 0);
 	}
 
 	private void butAE_AUTO_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)50, (byte)0, (byte)0);
+		SONY_VISCA_SENDExControl(50, 0, 0);
 	}
 
 	private void butAE_MANUAL_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)51, (byte)0, (byte)0);
+		SONY_VISCA_SENDExControl(51, 0, 0);
 	}
 
 	private void butWB_AUTO_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)57, (byte)0, (byte)0);
+		SONY_VISCA_SENDExControl(57, 0, 0);
 	}
 
 	private void butWB_MANUAL_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)58, (byte)0, (byte)0);
+		SONY_VISCA_SENDExControl(58, 0, 0);
 	}
 
 	/// <summary>
@@ -39,22 +39,22 @@ public partial class Form1 : System.Windows.Forms.Form {
 	/// </summary>
 	private void timer_UpDownCommand_Tick(object sender, EventArgs e) {
 		if (b_VBOT_Connect) {
-			if (m_AE_GAIN_COMMAND_UP) SONY_VISCA_SENDExControl((byte)52, (byte)1, (byte)1);
-			if (m_AE_GAIN_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)52, (byte)0, (byte)1);
-			if (m_AE_IRIS_COMMAND_UP) SONY_VISCA_SENDExControl((byte)53, (byte)1, (byte)1);
-			if (m_AE_IRIS_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)53, (byte)0, (byte)1);
-			if (m_AE_SHUTTER_COMMAND_UP) SONY_VISCA_SENDExControl((byte)54, (byte)1, (byte)1);
-			if (m_AE_SHUTTER_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)54, (byte)0, (byte)1);
-			if (m_AE_GAIN_LIMIT_COMMAND_UP) SONY_VISCA_SENDExControl((byte)56, (byte)1, (byte)1);
-			if (m_AE_GAIN_LIMIT_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)56, (byte)0, (byte)1);
-			if (m_WB_B_COMMAND_UP) SONY_VISCA_SENDExControl((byte)59, (byte)1, (byte)1);
-			if (m_WB_B_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)59, (byte)0, (byte)1);
-			if (m_WB_R_COMMAND_UP) SONY_VISCA_SENDExControl((byte)60, (byte)1, (byte)1);
-			if (m_WB_R_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)60, (byte)0, (byte)1);
-			if (m_AE_BRIGHT_COMMAND_UP) SONY_VISCA_SENDExControl((byte)55, (byte)1, (byte)1);
-			if (m_AE_BRIGHT_COMMAND_DOWN) SONY_VISCA_SENDExControl((byte)55, (byte)0, (byte)1);
-			if (m_WB_KELVIN_UP) SONY_VISCA_SENDExControl((byte)61, (byte)1, (byte)1);
-			if (m_WB_KELVIN_DOWN) SONY_VISCA_SENDExControl((byte)61, (byte)0, (byte)1);
+			if (m_AE_GAIN_COMMAND_UP) SONY_VISCA_SENDExControl(52, 1, 1);
+			if (m_AE_GAIN_COMMAND_DOWN) SONY_VISCA_SENDExControl(52, 0, 1);
+			if (m_AE_IRIS_COMMAND_UP) SONY_VISCA_SENDExControl(53, 1, 1);
+			if (m_AE_IRIS_COMMAND_DOWN) SONY_VISCA_SENDExControl(53, 0, 1);
+			if (m_AE_SHUTTER_COMMAND_UP) SONY_VISCA_SENDExControl(54, 1, 1);
+			if (m_AE_SHUTTER_COMMAND_DOWN) SONY_VISCA_SENDExControl(54, 0, 1);
+			if (m_AE_GAIN_LIMIT_COMMAND_UP) SONY_VISCA_SENDExControl(56, 1, 1);
+			if (m_AE_GAIN_LIMIT_COMMAND_DOWN) SONY_VISCA_SENDExControl(56, 0, 1);
+			if (m_WB_B_COMMAND_UP) SONY_VISCA_SENDExControl(59, 1, 1);
+			if (m_WB_B_COMMAND_DOWN) SONY_VISCA_SENDExControl(59, 0, 1);
+			if (m_WB_R_COMMAND_UP) SONY_VISCA_SENDExControl(60, 1, 1);
+			if (m_WB_R_COMMAND_DOWN) SONY_VISCA_SENDExControl(60, 0, 1);
+			if (m_AE_BRIGHT_COMMAND_UP) SONY_VISCA_SENDExControl(55, 1, 1);
+			if (m_AE_BRIGHT_COMMAND_DOWN) SONY_VISCA_SENDExControl(55, 0, 1);
+			if (m_WB_KELVIN_UP) SONY_VISCA_SENDExControl(61, 1, 1);
+			if (m_WB_KELVIN_DOWN) SONY_VISCA_SENDExControl(61, 0, 1);
 		}
 	}
 
@@ -72,7 +72,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 		// The reset command is only sent after the user answers Yes.
 		if (MessageBox.Show("do you really want to reset your VBOT?", "VBOT Reset",
 			MessageBoxButtons.YesNo) == DialogResult.Yes)
-			SONY_VISCA_SEND(0, (byte)1, (byte)0);
+			SONY_VISCA_SEND(0, 1, 0);
 	}
 
 
@@ -147,8 +147,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 		// SelectedIndex is -1 with nothing selected, and then nothing is sent. The index goes out
 		// as two low nibbles with the high two zero, so only indices up to 255 survive the split.
 		if (iData < 0) return;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -159,8 +159,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_AE_Brightness_Click(object sender, EventArgs e) {
 		int iData = cb_AE_Level.SelectedIndex;
 		if (iData < 0) return;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -171,8 +171,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_AE_Gain_Click(object sender, EventArgs e) {
 		int iData = cb_AE_Gain.SelectedIndex;
 		if (iData < 0) return;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -183,8 +183,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_AE_IRIS_Click(object sender, EventArgs e) {
 		int iData = cb_AE_Diaphragm.SelectedIndex;
 		if (iData < 0) return;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -195,8 +195,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_WB_RGain_Click(object sender, EventArgs e) {
 		if (cb_WB_RGain.SelectedIndex < 0) return;
 		byte iData = (byte)cb_WB_RGain.SelectedIndex;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -207,8 +207,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_WB_BGain_Click(object sender, EventArgs e) {
 		if (cb_WB_BGain.SelectedIndex < 0) return;
 		byte iData = (byte)cb_WB_BGain.SelectedIndex;
-		byte data1 = (byte)(0);
-		byte data2 = (byte)(0);
+		byte data1 = 0;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -226,8 +226,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 		// The Kelvin value is sent as a 0..87 bin index rather than the raw number. For example,
 		// 5000 gives index 60 (0x3C), so data3 is 3 and data4 is 0xC.
 		iData = GetWBGainIndex(iVal);
-		byte data1 = (byte)(0x08);
-		byte data2 = (byte)(0);
+		byte data1 = 0x08;
+		byte data2 = 0;
 		byte data3 = Convert.ToByte((iData >> 4) & 0x0F);
 		byte data4 = Convert.ToByte((iData >> 0) & 0x0F);
 
@@ -442,51 +442,51 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 
 	private void butInq_Zoom_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)0x0f, (byte)0);
+		SONY_VISCA_SENDExControl(200, 0x0f, 0);
 	}
 
 	private void butInq_Zoom_Visca_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)3, (byte)0);
+		SONY_VISCA_SENDExControl(200, 3, 0);
 	}
 
 	private void butInq_Focus_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)116, (byte)0);
+		SONY_VISCA_SENDExControl(200, 116, 0);
 	}
 
 	private void butInq_AE_S_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)17, (byte)0);
+		SONY_VISCA_SENDExControl(200, 17, 0);
 	}
 
 	private void butInq_AE_B_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)18, (byte)0);
+		SONY_VISCA_SENDExControl(200, 18, 0);
 	}
 
 	private void butInq_AE_G_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)19, (byte)0);
+		SONY_VISCA_SENDExControl(200, 19, 0);
 	}
 
 	private void butInq_AE_I_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)20, (byte)0);
+		SONY_VISCA_SENDExControl(200, 20, 0);
 	}
 
 	private void butInq_WB_RG_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)21, (byte)0);
+		SONY_VISCA_SENDExControl(200, 21, 0);
 	}
 
 	private void butInq_WB_BG_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)22, (byte)0);
+		SONY_VISCA_SENDExControl(200, 22, 0);
 	}
 
 	private void butInq_WB_G_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)23, (byte)0);
+		SONY_VISCA_SENDExControl(200, 23, 0);
 	}
 
 	private void butInq_Tally_Click(object sender, EventArgs e) {
-		SONY_VISCA_SEND((byte)0x2, (byte)0x01, (byte)0);
+		SONY_VISCA_SEND(0x2, 0x01, 0);
 	}
 
 	private void butInq_PanTilt_Click(object sender, EventArgs e) {
-		SONY_VISCA_SENDExControl((byte)200, (byte)0x00, (byte)0);
+		SONY_VISCA_SENDExControl(200, 0x00, 0);
 	}
 
 	/// <summary>
@@ -496,7 +496,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butDir_PanTilt_Click(object sender, EventArgs e) {
 		// Text that is no angle, or an angle past the count's range, sends nothing.
 		try { butAbsoluteApply(); } catch (Exception) { return; }
-		SONY_VISCA_SENDExControl((byte)200, (byte)0x01, (byte)0);
+		SONY_VISCA_SENDExControl(200, 0x01, 0);
 		g_GetInteval_Wate_CNT = 0;
 		timer2.Interval = g_GetInteval_Wate_Time;
 		timer2.Enabled = true;
@@ -507,7 +507,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	/// </summary>
 	private void butSetDegreeRelative_Click(object sender, EventArgs e) {
 		try { butRelativeApply(); } catch (Exception) { return; }
-		SONY_VISCA_SENDExControl((byte)200, (byte)0x02, (byte)0);
+		SONY_VISCA_SENDExControl(200, 0x02, 0);
 		g_GetInteval_Wate_CNT = 0;
 		timer2.Interval = g_GetInteval_Wate_Time;
 		timer2.Enabled = true;
@@ -521,7 +521,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 			tGetPanAngle.Enabled = false;
 			tGetTiltAngle.Enabled = false;
 			g_GetInteval_Wate_CNT++;
-			SONY_VISCA_SENDExControl((byte)200, (byte)0x0, (byte)0);
+			SONY_VISCA_SENDExControl(200, 0x0, 0);
 		} else {
 			tGetPanAngle.Enabled = true;
 			tGetTiltAngle.Enabled = true;

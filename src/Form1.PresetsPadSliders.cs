@@ -829,14 +829,14 @@ namespace VbotFinder
             // follow with the same (0x02, 1) call.
             SONY_VISCA_SEND(0x02, 0, 0);
             System.Threading.Thread.Sleep(10);
-            SONY_VISCA_SEND(0x02, (byte)0x01, 0);
+            SONY_VISCA_SEND(0x02, 0x01, 0);
         }
 
         private void TallyOff_Click_1(object sender, EventArgs e)
         {
             SONY_VISCA_SEND(0x03, 0, 0);
             System.Threading.Thread.Sleep(10);
-            SONY_VISCA_SEND(0x02, (byte)0x01, 0);
+            SONY_VISCA_SEND(0x02, 0x01, 0);
         }
 
         private void butM_M_Click_1(object sender, EventArgs e)

@@ -76,24 +76,24 @@ namespace VbotFinder
                     // Each byte carries one hex digit in its low 4 bits and the high bits are
                     // masked off, so four bytes give 0 to 65535. Example: 0x01,0x02,0x03,0x04
                     // gives 0x1234 = 4660.
-                    focus = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                    focus = focus + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                    focus = focus + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                    focus = focus + Convert.ToInt32(Rxdat[13] & 0x0F);
+                    focus = (Rxdat[10] & 0x0F) << 12;
+                    focus = focus + ((Rxdat[11] & 0x0F) << 8);
+                    focus = focus + ((Rxdat[12] & 0x0F) << 4);
+                    focus = focus + (Rxdat[13] & 0x0F);
                     this.text_Focus_XF605_VALUE.Text = focus.ToString();
 
                     //Zoom D[11:8]，D[ 7:4]，D[ 3:0] を受けて数値表示(XF605対応)
                     int zoom = 0;
-                    zoom = Convert.ToInt32((int)(Rxdat[14] & 0x0F) << 12);
-                    zoom = zoom + Convert.ToInt32((int)(Rxdat[15] & 0x0F) << 8);
-                    zoom = zoom + Convert.ToInt32((int)(Rxdat[16] & 0x0F) << 4);
-                    zoom = zoom + Convert.ToInt32(Rxdat[17] & 0x0F);
+                    zoom = (Rxdat[14] & 0x0F) << 12;
+                    zoom = zoom + ((Rxdat[15] & 0x0F) << 8);
+                    zoom = zoom + ((Rxdat[16] & 0x0F) << 4);
+                    zoom = zoom + (Rxdat[17] & 0x0F);
                     this.text_Zoom_VALUE.Text = zoom.ToString();
 
                     //Shutter D[2:0]を受けてインデックス選択
                     Int16 shutter = 0;
                     // Two low nibbles form an index of 0 to 255. Example: 0x00,0x0A gives 10.
-                    shutter = Convert.ToInt16((int)(Rxdat[18] & 0x0F) << 4);
+                    shutter = Convert.ToInt16((Rxdat[18] & 0x0F) << 4);
                     shutter = (Int16)(shutter + Convert.ToInt16(Rxdat[19] & 0x0F));
                     // The index is applied only if the list has that many items. Setting
                     // SelectedIndex out of range would throw, and nothing here catches that, so
@@ -106,7 +106,7 @@ namespace VbotFinder
 
                     //Diaphragm D[4:5]を受けてインデックス選択
                     Int16 diaphragm = 0;
-                    diaphragm = Convert.ToInt16((int)(Rxdat[20] & 0x0F) << 4);
+                    diaphragm = Convert.ToInt16((Rxdat[20] & 0x0F) << 4);
                     diaphragm = (Int16)(diaphragm + Convert.ToInt16(Rxdat[21] & 0x0F));
                     int md = cb_AE_Diaphragm.Items.Count;
                     if (md > diaphragm)
@@ -116,7 +116,7 @@ namespace VbotFinder
 
                     //AE-Level D[6:7]を受けてインデックス選択
                     Int16 level = 0;
-                    level = Convert.ToInt16((int)(Rxdat[22] & 0x0F) << 4);
+                    level = Convert.ToInt16((Rxdat[22] & 0x0F) << 4);
                     level = (Int16)(level + Convert.ToInt16(Rxdat[23] & 0x0F));
                     int ml = cb_AE_Level.Items.Count;
                     if (ml > level)
@@ -126,7 +126,7 @@ namespace VbotFinder
 
                     //AE-Gain D[8:9]を受けてインデックス選択
                     Int16 gain = 0;
-                    gain = Convert.ToInt16((int)(Rxdat[24] & 0x0F) << 4);
+                    gain = Convert.ToInt16((Rxdat[24] & 0x0F) << 4);
                     gain = (Int16)(gain + Convert.ToInt16(Rxdat[25] & 0x0F));
                     int mg = cb_AE_Gain.Items.Count;
                     if (mg > gain)
@@ -136,7 +136,7 @@ namespace VbotFinder
 
                     //ISOgain D[A:B]を受けてLabelに表示する
                     Int16 isogain = 0;
-                    isogain = Convert.ToInt16((int)(Rxdat[26] & 0x0F) << 4);
+                    isogain = Convert.ToInt16((Rxdat[26] & 0x0F) << 4);
                     isogain = (Int16)(isogain + Convert.ToInt16(Rxdat[27] & 0x0F));
                     // Indexes 6 to 15 map to 21dB down to -6dB in 3dB steps, so 15 is -6dB and 6
                     // is 21dB. Any other value leaves the label text as it was.
@@ -153,7 +153,7 @@ namespace VbotFinder
 
                     //WBgain D[C:D]を受けて数値表示(無限遠)
                     Int16 infinity = 0;
-                    infinity = Convert.ToInt16((int)(Rxdat[28] & 0x0F) << 4);
+                    infinity = Convert.ToInt16((Rxdat[28] & 0x0F) << 4);
                     infinity = (Int16)(infinity + Convert.ToInt16(Rxdat[29] & 0x0F));
                     // The raw two-nibble index goes through DeWBGainIndex before display, not
                     // straight to the text box.
@@ -161,7 +161,7 @@ namespace VbotFinder
 
                     //WB_Rgain D[E:F]を受けてインデックス選択
                     Int16 wbrgain = 0;
-                    wbrgain = Convert.ToInt16((int)(Rxdat[30] & 0x0F) << 4);
+                    wbrgain = Convert.ToInt16((Rxdat[30] & 0x0F) << 4);
                     wbrgain = (Int16)(wbrgain + Convert.ToInt16(Rxdat[31] & 0x0F));
                     int wbr = cb_WB_RGain.Items.Count;
                     if (wbr > wbrgain)
@@ -171,7 +171,7 @@ namespace VbotFinder
 
                     //WB_Bgain D[10:11]を受けてインデックス選択
                     Int16 wbbgain = 0;
-                    wbbgain = Convert.ToInt16((int)(Rxdat[32] & 0x0F) << 4);
+                    wbbgain = Convert.ToInt16((Rxdat[32] & 0x0F) << 4);
                     wbbgain = (Int16)(wbbgain + Convert.ToInt16(Rxdat[33] & 0x0F));
                     int wbb = cb_WB_BGain.Items.Count;
                     if (wbb > wbbgain)
@@ -449,10 +449,10 @@ namespace VbotFinder
                             return;
                         }
                         int zoom = 0;
-                        zoom = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        zoom = zoom + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        zoom = zoom + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        zoom = zoom + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        zoom = (Rxdat[10] & 0x0F) << 12;
+                        zoom = zoom + ((Rxdat[11] & 0x0F) << 8);
+                        zoom = zoom + ((Rxdat[12] & 0x0F) << 4);
+                        zoom = zoom + (Rxdat[13] & 0x0F);
                         // Converts the raw zoom count for display: value = count /
                         // 2.4344725608825684 + 570, rounded by Convert.ToInt32 (halves go to
                         // even). Example: 0 gives 570, and 16384 gives 6730 + 570 = 7300.
@@ -473,10 +473,10 @@ namespace VbotFinder
                             return;
                         }
                         int zoom = 0;
-                        zoom = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        zoom = zoom + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        zoom = zoom + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        zoom = zoom + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        zoom = (Rxdat[10] & 0x0F) << 12;
+                        zoom = zoom + ((Rxdat[11] & 0x0F) << 8);
+                        zoom = zoom + ((Rxdat[12] & 0x0F) << 4);
+                        zoom = zoom + (Rxdat[13] & 0x0F);
                         // Unlike type 0x04, this reply shows the raw four-nibble count with no
                         // scaling.
                         this.text_Zoom_VALUE.Text = zoom.ToString();
@@ -512,10 +512,10 @@ namespace VbotFinder
                             return;
                         }
                         int focus = 0;
-                        focus = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        focus = focus + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        focus = focus + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        focus = focus + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        focus = (Rxdat[10] & 0x0F) << 12;
+                        focus = focus + ((Rxdat[11] & 0x0F) << 8);
+                        focus = focus + ((Rxdat[12] & 0x0F) << 4);
+                        focus = focus + (Rxdat[13] & 0x0F);
                         this.text_Focus_XF605_VALUE.Text = focus.ToString();
                     }
                 }
@@ -528,10 +528,10 @@ namespace VbotFinder
                         // two-nibble fields of the 49-byte status reply. The same item-count guard
                         // applies.
                         int shutter = 0;
-                        shutter = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        shutter = shutter + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        shutter = shutter + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        shutter = shutter + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        shutter = (Rxdat[10] & 0x0F) << 12;
+                        shutter = shutter + ((Rxdat[11] & 0x0F) << 8);
+                        shutter = shutter + ((Rxdat[12] & 0x0F) << 4);
+                        shutter = shutter + (Rxdat[13] & 0x0F);
                         int me = cb_AE_Shutter.Items.Count;
                         if (me > shutter)
                         {
@@ -545,10 +545,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int level = 0;
-                        level = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        level = level + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        level = level + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        level = level + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        level = (Rxdat[10] & 0x0F) << 12;
+                        level = level + ((Rxdat[11] & 0x0F) << 8);
+                        level = level + ((Rxdat[12] & 0x0F) << 4);
+                        level = level + (Rxdat[13] & 0x0F);
                         int ml = cb_AE_Level.Items.Count;
                         if (ml > level)
                         {
@@ -563,10 +563,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int gain = 0;
-                        gain = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        gain = gain + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        gain = gain + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        gain = gain + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        gain = (Rxdat[10] & 0x0F) << 12;
+                        gain = gain + ((Rxdat[11] & 0x0F) << 8);
+                        gain = gain + ((Rxdat[12] & 0x0F) << 4);
+                        gain = gain + (Rxdat[13] & 0x0F);
                         int mg = cb_AE_Gain.Items.Count;
                         if (mg > gain)
                         {
@@ -580,10 +580,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int diaphragm = 0;
-                        diaphragm = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        diaphragm = diaphragm + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        diaphragm = diaphragm + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        diaphragm = diaphragm + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        diaphragm = (Rxdat[10] & 0x0F) << 12;
+                        diaphragm = diaphragm + ((Rxdat[11] & 0x0F) << 8);
+                        diaphragm = diaphragm + ((Rxdat[12] & 0x0F) << 4);
+                        diaphragm = diaphragm + (Rxdat[13] & 0x0F);
                         int md = cb_AE_Diaphragm.Items.Count;
                         if (md > diaphragm)
                         {
@@ -597,10 +597,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int wbrgain = 0;
-                        wbrgain = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        wbrgain = wbrgain + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        wbrgain = wbrgain + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        wbrgain = wbrgain + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        wbrgain = (Rxdat[10] & 0x0F) << 12;
+                        wbrgain = wbrgain + ((Rxdat[11] & 0x0F) << 8);
+                        wbrgain = wbrgain + ((Rxdat[12] & 0x0F) << 4);
+                        wbrgain = wbrgain + (Rxdat[13] & 0x0F);
                         int wbr = cb_WB_RGain.Items.Count;
                         if (wbr > wbrgain)
                         {
@@ -614,10 +614,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int wbbgain = 0;
-                        wbbgain = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        wbbgain = wbbgain + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        wbbgain = wbbgain + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        wbbgain = wbbgain + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        wbbgain = (Rxdat[10] & 0x0F) << 12;
+                        wbbgain = wbbgain + ((Rxdat[11] & 0x0F) << 8);
+                        wbbgain = wbbgain + ((Rxdat[12] & 0x0F) << 4);
+                        wbbgain = wbbgain + (Rxdat[13] & 0x0F);
                         int wbb = cb_WB_BGain.Items.Count;
                         if (wbb > wbbgain)
                         {
@@ -631,10 +631,10 @@ namespace VbotFinder
                     if ((Rxdat[3] == 7) && (Rxdat[9] == 0x50) && (Rxdat[14] == 0xFF))
                     {
                         int infinity = 0;
-                        infinity = Convert.ToInt32((int)(Rxdat[10] & 0x0F) << 12);
-                        infinity = infinity + Convert.ToInt32((int)(Rxdat[11] & 0x0F) << 8);
-                        infinity = infinity + Convert.ToInt32((int)(Rxdat[12] & 0x0F) << 4);
-                        infinity = infinity + Convert.ToInt32(Rxdat[13] & 0x0F);
+                        infinity = (Rxdat[10] & 0x0F) << 12;
+                        infinity = infinity + ((Rxdat[11] & 0x0F) << 8);
+                        infinity = infinity + ((Rxdat[12] & 0x0F) << 4);
+                        infinity = infinity + (Rxdat[13] & 0x0F);
                         // Same DeWBGainIndex conversion as the status reply, but from a
                         // four-nibble value.
                         this.text_WBGain_VALUE.Text = DeWBGainIndex(infinity).ToString();

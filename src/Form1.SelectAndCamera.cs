@@ -590,97 +590,97 @@ namespace VbotFinder
                 else if (Tilt_curr_Dir == 14 && data0 > 0) //right
                     SendSonyVISCA(0, 4, 1, 4, 8, (byte)(0x30 | data0), 255, 255, 255, 255);
                 else if (Tilt_curr_Dir == 5) //STOP
-                    SendSonyVISCA(0, 4, 1, 4, 8, (byte)(0 & 0xFF), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 8, 0, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 8, (byte)(0 & 0xFF), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 8, 0, 255, 255, 255, 255);
             }
 
             else if (IN_COMMAND == 50) //BRIGHT
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x39, (byte)(0 & 0xFF), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x39, 0, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 51) //DARK
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x39, (byte)(3), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x39, 3, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 57) //SHUTTER
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x35, (byte)(0), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x35, 0, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 58) //SLOW SHUTTER
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x35, (byte)(0x05), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x35, 0x05, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 59) //Focus
             {
                 // For this and the other paired settings below, 1 selects the 2 form, and any
                 // other value, 0 included, selects the 3 form.
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 4, (byte)(2), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 4, 2, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 4, (byte)(3), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 4, 3, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 60) //Zoom
             {
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 3, (byte)(2), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 3, 2, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 3, (byte)(3), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 3, 3, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 61)
             {
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 0x35, (byte)(0x16), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x35, 0x16, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 0x35, (byte)(0x17), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x35, 0x17, 255, 255, 255, 255);
             }
 
 
 
             else if (IN_COMMAND == 52) //Focus Auto reset, 
             {
-                SendSonyVISCA(0, 4, 1, 4, 0x0C, (byte)(3), 255, 255, 255, 255);
-                SendSonyVISCA(0, 4, 1, 4, 0x0C, (byte)(2), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x0C, 3, 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x0C, 2, 255, 255, 255, 255);
 
             }
             else if (IN_COMMAND == 53) //Change near far mode 
             {
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 0x0B, (byte)(2), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0B, 2, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 0x0B, (byte)(3), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0B, 3, 255, 255, 255, 255);
 
 
             }
             else if (IN_COMMAND == 54) //Hi Sensitivity
             {
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 0x0A, (byte)(2), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0A, 2, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 0x0A, (byte)(3), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0A, 3, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 55)
             {
                 if (Tilt_curr_Dir == 1)
-                    SendSonyVISCA(0, 4, 1, 4, 0x0E, (byte)(2), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0E, 2, 255, 255, 255, 255);
                 else
-                    SendSonyVISCA(0, 4, 1, 4, 0x0E, (byte)(3), 255, 255, 255, 255);
+                    SendSonyVISCA(0, 4, 1, 4, 0x0E, 3, 255, 255, 255, 255);
             }
 
 
             else if (IN_COMMAND == 7) //I/O OUT
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x38, (byte)(0x02), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x38, 0x02, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 8) //I/O AUTO
             {
 
-                SendSonyVISCA(0, 4, 1, 4, 0x38, (byte)(0x03), 255, 255, 255, 255);
+                SendSonyVISCA(0, 4, 1, 4, 0x38, 0x03, 255, 255, 255, 255);
             }
             else if (IN_COMMAND == 9) //PAN Command
             {
@@ -934,14 +934,14 @@ namespace VbotFinder
                 {
 
                     Byte d_areaSys = Tilt_curr_Dir;
-                    if (d_areaSys == 0) SendSonyVISCA(0, 04, 1, 4, 7, (byte)(0x0), 255, 255, 255, 255);
+                    if (d_areaSys == 0) SendSonyVISCA(0, 04, 1, 4, 7, 0x0, 255, 255, 255, 255);
                     else SendSonyVISCA(0, 04, 1, 4, 7, Convert.ToByte(0x20 + d_areaSys), 255, 255, 255, 255);
 
                 }
                 else if (Tilt_curr_Dir < 9 && Pan_curr_Dir == 2)
                 {
                     Byte d_areaSys = (byte)(Tilt_curr_Dir);
-                    if (d_areaSys == 0) SendSonyVISCA(0, 04, 1, 4, 7, (byte)(0x0), 255, 255, 255, 255);
+                    if (d_areaSys == 0) SendSonyVISCA(0, 04, 1, 4, 7, 0x0, 255, 255, 255, 255);
                     else SendSonyVISCA(0, 04, 1, 4, 7, Convert.ToByte(0x30 + d_areaSys), 255, 255, 255, 255);
 
                 }
