@@ -32,10 +32,8 @@ namespace VbotFinder
                 {
                     return;
                 }
-                Rxdat = null;
                 Rxdat = new byte[i];
                 Array.Copy(byteRxData, 0, Rxdat, 0, i);
-                Array.Resize(ref Rxdat, i);
 
                 // Runs for every frame that passes the length checks, before the type byte is
                 // looked at.
@@ -840,23 +838,15 @@ namespace VbotFinder
             DataGridView dg = dataGridView1;
             try
             {
-                int columnCount = dg.ColumnCount;
                 int rowCount = dg.RowCount;
 
-                String[,] datastr = new String[rowCount + 1, columnCount + 1];
-                bool[] norws = new bool[columnCount + 1];
-
-                for (int idw = 0; idw < columnCount; idw++)
-                {
-                    datastr[0, idw] = dg.Columns[idw].HeaderText;  // ヘッダーをセット
-                }
                 for (int row = 0; row < rowCount; row++)
                 {
                     // A row whose address cell is empty matches no reply.
                     if (rx_vbot == dataGridView1.Rows[row].Cells[1].Value?.ToString() + ":52381")
                     {
-                        ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.ForeColor = Color.FromArgb(0,200,0);
-                        ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 200, 0);
+                        dataGridView1.Rows[row].DefaultCellStyle.ForeColor = Color.FromArgb(0,200,0);
+                        dataGridView1.Rows[row].DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 200, 0);
                         // Mono's grid does not repaint a row whose style changed.
                         dataGridView1.InvalidateRow(row);
                     }
@@ -880,33 +870,18 @@ namespace VbotFinder
             DataGridView dg = dataGridView1;
             try
             {
-                int columnCount = dg.ColumnCount;
                 int rowCount = dg.RowCount;
 
-                int idx = 0;
                 // Every sleep here blocks the UI thread, about 20 ms per row plus the message
                 // pumping.
                 Thread.Sleep(5);
-                String[,] datastr = new String[rowCount + 1, columnCount + 1];
-                bool[] norws = new bool[columnCount + 1];
-
-                for (int idw = 0; idw < columnCount; idw++)
-                {
-                    datastr[0, idw] = dg.Columns[idw].HeaderText;  // ヘッダーをセット
-                }
                 for (int row = 0; row < rowCount; row++)
                 {
-                    ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.ForeColor = Color.FromArgb(200,0,0);
-                    ((DataGridViewBand)dataGridView1.Rows[row]).DefaultCellStyle.SelectionForeColor = Color.FromArgb(200,0, 0);
+                    dataGridView1.Rows[row].DefaultCellStyle.ForeColor = Color.FromArgb(200,0,0);
+                    dataGridView1.Rows[row].DefaultCellStyle.SelectionForeColor = Color.FromArgb(200,0, 0);
                 }
                     for (int row = 0; row < rowCount; row++)
                 {
-                    for (int cell = 0; cell < columnCount; cell++)
-                    {
-                        // Empty cells are stored as "", so the copied rows never hold null.
-                        if (dg.Rows[row].Cells[cell].Value != null)
-                            datastr[idx + 1, cell] = dg.Rows[row].Cells[cell].Value.ToString(); else datastr[idx + 1, cell] = "";
-                    }
                     // SetGridSelect must stay before the send call, since the send call takes no
                     // row argument.
                     SetGridSelect(row);
@@ -914,7 +889,6 @@ namespace VbotFinder
                     Thread.Sleep(10);
                     // Lets replies to this row's query be handled before the next row is selected.
                     Application.DoEvents();
-                    idx = idx + 1;
                     Thread.Sleep(5);
                 }
             }
