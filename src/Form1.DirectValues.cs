@@ -432,7 +432,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void tabPage4_Click(object sender, EventArgs e) { }
 
 	/// <summary>
-	/// Selecting tab 3 arms a single pan/tilt inquiry. UpdataAll clears the flag after one send, so
+	/// Selecting tab 3 arms a single pan/tilt inquiry. UpdateAll clears the flag after one send, so
 	/// each selection queries once.
 	/// </summary>
 	private void tabControl1_SelectedIndexChanged(object sender, EventArgs e) {
@@ -497,8 +497,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 		// Text that is no angle, or an angle past the count's range, sends nothing.
 		try { butAbsoluteApply(); } catch (Exception) { return; }
 		SONY_VISCA_SENDExControl(200, 0x01, 0);
-		g_GetInteval_Wate_CNT = 0;
-		timer2.Interval = g_GetInteval_Wate_Time;
+		g_GetInterval_Wait_CNT = 0;
+		timer2.Interval = g_GetInterval_Wait_Time;
 		timer2.Enabled = true;
 	}
 
@@ -508,25 +508,25 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void butSetDegreeRelative_Click(object sender, EventArgs e) {
 		try { butRelativeApply(); } catch (Exception) { return; }
 		SONY_VISCA_SENDExControl(200, 0x02, 0);
-		g_GetInteval_Wate_CNT = 0;
-		timer2.Interval = g_GetInteval_Wate_Time;
+		g_GetInterval_Wait_CNT = 0;
+		timer2.Interval = g_GetInterval_Wait_Time;
 		timer2.Enabled = true;
 	}
 
 	private void timer2_Tick(object sender, EventArgs e) {
-		// Polling after a move sends up to g_GetInteval_Wate_CNTSet pan/tilt inquiries, one per
+		// Polling after a move sends up to g_GetInterval_Wait_CNTSet pan/tilt inquiries, one per
 		// tick. The angle boxes are disabled while polling, and are re-enabled and the timer is
 		// stopped once the count is reached.
-		if (g_GetInteval_Wate_CNTSet > g_GetInteval_Wate_CNT) {
+		if (g_GetInterval_Wait_CNTSet > g_GetInterval_Wait_CNT) {
 			tGetPanAngle.Enabled = false;
 			tGetTiltAngle.Enabled = false;
-			g_GetInteval_Wate_CNT++;
+			g_GetInterval_Wait_CNT++;
 			SONY_VISCA_SENDExControl(200, 0x0, 0);
 		} else {
 			tGetPanAngle.Enabled = true;
 			tGetTiltAngle.Enabled = true;
 			timer2.Enabled = false;
-			g_GetInteval_Wate_CNT = 0;
+			g_GetInterval_Wait_CNT = 0;
 		}
 
 		// The angle fields are compared with the previous tick. Two equal readings in a row cut
@@ -537,8 +537,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 			m_old_strGetTiltAngle == tGetTiltAngle.Text) {
 			m_old_strGetPanAngle = "";
 			m_old_strGetTiltAngle = "";
-			if (g_GetInteval_Wate_CNTSet > (g_GetInteval_Wate_CNT + 2))
-				g_GetInteval_Wate_CNT = g_GetInteval_Wate_CNTSet - 2;
+			if (g_GetInterval_Wait_CNTSet > (g_GetInterval_Wait_CNT + 2))
+				g_GetInterval_Wait_CNT = g_GetInterval_Wait_CNTSet - 2;
 		} else {
 			m_old_strGetPanAngle = tGetPanAngle.Text;
 			m_old_strGetTiltAngle = tGetTiltAngle.Text;
@@ -568,7 +568,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	/// When the flag is set, one PanTilt inquiry is sent and the flag is cleared. Otherwise only
 	/// the send index is reset.
 	/// </summary>
-	private void UpdataAll(int iItem) {
+	private void UpdateAll(int iItem) {
 
 		if (m_bPolling) {
 			m_bPolling = false;
@@ -581,7 +581,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 	private void groupBox5_Enter(object sender, EventArgs e) { }
 
 	private void timer3_Tick(object sender, EventArgs e) {
-		UpdataAll(m_SelectIndex);
+		UpdateAll(m_SelectIndex);
 
 		// The flag is cleared first, so discovery starts only once. The one-second sleep runs on
 		// the UI thread before it.

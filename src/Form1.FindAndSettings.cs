@@ -46,7 +46,7 @@ namespace VbotFinder
         {
             try
             {
-                butEnabel(false);
+                butEnable(false);
                 int h = item;
 
                 textHOST_Name.Text = dataGridView1.Rows[h].Cells[0].Value.ToString();
@@ -140,7 +140,7 @@ namespace VbotFinder
         }
         private void butLimitTiltSet_Click(object sender, EventArgs e)
         {
-            string setTiltDeree = "030";
+            string setTiltDegree = "030";
 
             // Index 0 to 3 map to "020", "025", "030" and "035". With nothing picked, no command
             // goes out.
@@ -148,22 +148,22 @@ namespace VbotFinder
             {
                 if (comComboLimit1.SelectedIndex == 0)
                 {
-                    setTiltDeree = "020";
+                    setTiltDegree = "020";
                 }
                 else if (comComboLimit1.SelectedIndex == 1)
                 {
-                    setTiltDeree = "025";
+                    setTiltDegree = "025";
                 }
                 else if (comComboLimit1.SelectedIndex == 2)
                 {
-                    setTiltDeree = "030";
+                    setTiltDegree = "030";
                 }
                 else if (comComboLimit1.SelectedIndex == 3)
-                    setTiltDeree = "035";
+                    setTiltDegree = "035";
                 else
-                    setTiltDeree = "030";
+                    setTiltDegree = "030";
 
-                SetVBOTLimitTilt(setTiltDeree);
+                SetVBOTLimitTilt(setTiltDegree);
             }
             else
             {
@@ -256,7 +256,7 @@ namespace VbotFinder
         /// selected cell's row is the only field naming the target. With no selection the MAC stays
         /// empty and the command is still sent.
         /// </summary>
-        void SetVBOTLimitPan(string setPanDeree)
+        void SetVBOTLimitPan(string setPanDegree)
         {
             try
             {
@@ -299,7 +299,7 @@ namespace VbotFinder
                     serverBroadcastFind.EnableBroadcast = true;
                     IPEndPoint BroadcastRemoteEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), port);
 
-                    byte[] sendByte = System.Text.Encoding.UTF8.GetBytes("seltazo-set-limitPan " + mac + " " + setPanDeree + "\0");
+                    byte[] sendByte = System.Text.Encoding.UTF8.GetBytes("seltazo-set-limitPan " + mac + " " + setPanDegree + "\0");
                     serverBroadcastFind.Send(sendByte, sendByte.Length, BroadcastRemoteEndPoint);
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -330,7 +330,7 @@ namespace VbotFinder
         /// Same as SetVBOTLimitPan but with "seltazo-set-limitTilt". The degree string is always
         /// three digits, e.g. "025".
         /// </summary>
-        void SetVBOTLimitTilt(string setTiltDeree)
+        void SetVBOTLimitTilt(string setTiltDegree)
         {
             try
             {
@@ -367,7 +367,7 @@ namespace VbotFinder
                     serverBroadcastFind.EnableBroadcast = true;
                     IPEndPoint BroadcastRemoteEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), port);
 
-                    byte[] sendByte = System.Text.Encoding.UTF8.GetBytes("seltazo-set-limitTilt " + mac + " " + setTiltDeree + "\0");
+                    byte[] sendByte = System.Text.Encoding.UTF8.GetBytes("seltazo-set-limitTilt " + mac + " " + setTiltDegree + "\0");
                     serverBroadcastFind.Send(sendByte, sendByte.Length, BroadcastRemoteEndPoint);
 
                     Cursor.Current = Cursors.WaitCursor;

@@ -15,7 +15,7 @@ public partial class Form1 : Form
   /// Maintenance controls are always disabled and network settings always enabled; only the camera,
   /// tally, preset and pan/tilt controls follow enable.
   /// </summary>
-  private void butEnabel(bool enable)
+  private void butEnable(bool enable)
   {
     checkQC.Enabled = false;
     butQC.Enabled = false;

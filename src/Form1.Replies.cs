@@ -37,7 +37,7 @@ namespace VbotFinder
 
                 // Runs for every frame that passes the length checks, before the type byte is
                 // looked at.
-                butEnabel(true);
+                butEnable(true);
                 if (Rxdat[7] == COM_KIND.TALLY_LAMP)
                 {
                     // Value byte 10: 0x02 shows Status3 and 0x03 shows Status2. Any other frame of
@@ -184,12 +184,12 @@ namespace VbotFinder
                     // trailing space that GetFormat2 adds is accepted because float.Parse allows
                     // trailing white space by default. The image it replaces is released.
                     float fsangle = float.Parse(tGetPanAngle.Text);
-                    using (Image old = this.picPan1.Image) this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
+                    using (Image old = this.picPan1.Image) this.picPan1.Image = RotateImagePan(srcBitmapPan, fsangle);
 
                     //TiltAngle D[16:19]を受けて表示"+000.00"＋画像回転
                     tGetTiltAngle.Text = GetFormat2((GetNBOTAngle(Rxdat[38], Rxdat[39], Rxdat[40], Rxdat[41])).ToString());
                     float fnangle = float.Parse(tGetTiltAngle.Text);
-                    using (Image old = this.picTilt1.Image) this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
+                    using (Image old = this.picTilt1.Image) this.picTilt1.Image = RotateImageTilt(srcBitmapTilt, fnangle);
 
 
                     //D[20]の8bit目~1bit目
@@ -454,8 +454,8 @@ namespace VbotFinder
                         // Converts the raw zoom count for display: value = count /
                         // 2.4344725608825684 + 570, rounded by Convert.ToInt32 (halves go to
                         // even). Example: 0 gives 570, and 16384 gives 6730 + 570 = 7300.
-                        double zoomUinit = 2.4344725608825684;
-                        int zoomDec = Convert.ToInt32((zoom) / zoomUinit + 570);
+                        double zoomUnit = 2.4344725608825684;
+                        int zoomDec = Convert.ToInt32((zoom) / zoomUnit + 570);
                         this.text_Zoom_VALUE.Text = zoomDec.ToString();
                     }
 
@@ -493,10 +493,10 @@ namespace VbotFinder
                         tGetTiltAngle.Text = GetFormat2((GetNBOTAngle(Rxdat[14], Rxdat[15], Rxdat[16], Rxdat[17])).ToString());
                         //tilt回転
                         float fnangle = float.Parse(tGetTiltAngle.Text);
-                        using (Image old = this.picTilt1.Image) this.picTilt1.Image = RoateImageTilt(srcBitmapTilt, fnangle);
+                        using (Image old = this.picTilt1.Image) this.picTilt1.Image = RotateImageTilt(srcBitmapTilt, fnangle);
                         //pan回転
                         float fsangle = float.Parse(tGetPanAngle.Text);
-                        using (Image old = this.picPan1.Image) this.picPan1.Image = RoateImagePan(srcBitmapPan, fsangle);
+                        using (Image old = this.picPan1.Image) this.picPan1.Image = RotateImagePan(srcBitmapPan, fsangle);
                     }
                 }
                 else if (Rxdat[7] == COM_KIND.FOCUS)
@@ -756,7 +756,7 @@ namespace VbotFinder
 
 
         // PanBoxたんprcPanのサイズにbitmapを書き込む
-        private Bitmap RoateImagePan(Bitmap src, float angle)
+        private Bitmap RotateImagePan(Bitmap src, float angle)
         {
             // The output keeps the source size, so the rotated corners fall outside it and are
             // clipped. Translating to the centre, rotating, then translating back turns the image
@@ -774,7 +774,7 @@ namespace VbotFinder
             return bmp;
         }
         // TiltBoxたんprcTiltのサイズにbitmapを書き込む
-        private Bitmap RoateImageTilt(Bitmap src, float angle)
+        private Bitmap RotateImageTilt(Bitmap src, float angle)
         {
             Bitmap bmp = new Bitmap(src.Width, src.Height);
             Graphics gp = Graphics.FromImage(bmp);

@@ -38,7 +38,7 @@ namespace VbotFinder
                 IPEndPoint ipEnd = new IPEndPoint(ipAddress, nPort);
                 epSender = ipEnd;
 
-                this.Text = strTilt_Name + " " + strName + " (" + ipAddress + ":" + nPort + ")";
+                this.Text = strTitle_Name + " " + strName + " (" + ipAddress + ":" + nPort + ")";
 
                 b_VBOT_Connect = true;
 
@@ -177,7 +177,7 @@ namespace VbotFinder
             
             try
             {
-                butEnabel(false);
+                butEnable(false);
 
                 // Pumps pending messages so the disabled buttons repaint before the row is read.
                 System.Windows.Forms.Application.DoEvents();

@@ -25,7 +25,7 @@ namespace VbotFinder
         /// </summary>
         private const bool g_bFactory_Mod = false;
 
-        string strTilt_Name = "BrilaRia VBOT Finder Ver 2.2.5";
+        string strTitle_Name = "BrilaRia VBOT Finder Ver 2.2.5";
         bool b_init_Find = true;
 
         byte m_Preset_Mode = 0;
@@ -124,9 +124,9 @@ namespace VbotFinder
         Graphics gWB_R_Panel;
 
         int g_Broadcast_Wait_Time = 3000;
-        int g_GetInteval_Wate_Time = 1000;
-        int g_GetInteval_Wate_CNTSet = 60;
-        int g_GetInteval_Wate_CNT = 0;
+        int g_GetInterval_Wait_Time = 1000;
+        int g_GetInterval_Wait_CNTSet = 60;
+        int g_GetInterval_Wait_CNT = 0;
 
         /// <summary>
         /// VISCAReceiveSet listens on the literal 52381 rather than this field, so changing this
@@ -408,7 +408,7 @@ namespace VbotFinder
 
             GetLocalIPAddresses();
             //Set the title to be the tool name
-            this.Text = strTilt_Name;
+            this.Text = strTitle_Name;
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -446,7 +446,7 @@ namespace VbotFinder
             cb_WB_RGain.SelectedIndex = 50;
             cb_WB_BGain.SelectedIndex = 50;
 
-            butEnabel(false);
+            butEnable(false);
             buttUpdate.Enabled = false;
 
             m_Preset_Mode = 0;
