@@ -28,12 +28,11 @@ namespace VbotFinder
                     return;
                 }
                 
-                this.clientSocket = null;
                 this.clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 IPAddress ipAddress = IPAddress.Parse(textHOST_IP.Text);
-                // If nServerPort cannot be converted, or the port lies outside 0-65535 when the
-                // endpoint is built, the catch clears b_VBOT_Connect.
-                int nPort = Convert.ToInt32(nServerPort);
+                // If the port lies outside 0-65535 when the endpoint is built, the catch clears
+                // b_VBOT_Connect.
+                int nPort = nServerPort;
 
                 IPEndPoint ipEnd = new IPEndPoint(ipAddress, nPort);
                 epSender = ipEnd;

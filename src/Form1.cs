@@ -129,8 +129,7 @@ namespace VbotFinder
         int g_GetInterval_Wait_CNT = 0;
 
         /// <summary>
-        /// VISCAReceiveSet listens on the literal 52381 rather than this field, so changing this
-        /// value does not move the listening port.
+        /// The VISCA port: Connected sends to it and VISCAReceiveSet listens on it.
         /// </summary>
         int nServerPort = 52381;
         byte m_SendCount = 1;
@@ -546,7 +545,7 @@ namespace VbotFinder
                     Thread.Sleep(100);
                 }
 
-                int nPort = 52381;
+                int nPort = nServerPort;
                 int n = cbNetworkSel.SelectedIndex;
                 string networkSEL;
 
@@ -594,7 +593,7 @@ namespace VbotFinder
                                 int nServerPort = 52383;
 
                                 IPEndPoint ipeSend = new IPEndPoint(IPAddress.Any, nServerPort);
-                                EndPoint epTemp = (EndPoint)ipeSend;
+                                EndPoint epTemp = ipeSend;
                                 serverSocket.BeginReceiveFrom(byteRxData, 0, byteRxData.Length, SocketFlags.None, ref epTemp, new AsyncCallback(OnReceive), serverSocket);
                                 // Stops at the first matching address so the port is bound only
                                 // once.
