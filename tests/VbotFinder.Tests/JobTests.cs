@@ -279,7 +279,6 @@ namespace VbotFinder.Tests
         public void Presets_MoveSaveClearAndSpeedByMode()
         {
             app.Connect("10.77.0.4");
-            app.WaitUi(() => !app.Get<System.Windows.Forms.Timer>("timer2").Enabled, 15000);
             app.Ui(() => app.Get<RadioButton>("rPresetMode2").Checked = true);
             Assert.Equal("SAVE", app.Text("but_Preset_Mode"));
             app.Type("tGetPanAngle", "10");
@@ -407,7 +406,6 @@ namespace VbotFinder.Tests
         public void DirectValues_AreSentAndReadBack()
         {
             app.Connect("10.77.0.3");
-            app.WaitUi(() => !app.Get<System.Windows.Forms.Timer>("timer2").Enabled, 15000);
             // Showing the tab asks for the status once; the values are typed after it has filled them.
             int mark = app.Mark();
             app.ShowTab(0);
